@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using BetterDP;
 
 namespace ViewKit
 {
@@ -27,9 +28,9 @@ namespace ViewKit
         }
 
         [BetterDP.DP]
-        public bool Animating { get; set; }
+        public bool Animating { get => this.Get<bool>(); set => this.Set(value); }
 
         [BetterDP.DP(DefaultValue = ControlSize.Normal)]
-        public ControlSize ControlSize { get; set; }
+        public ControlSize ControlSize { get => this.Get<ControlSize>(); set => this.Set(value); }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using BetterDP;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;

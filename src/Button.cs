@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows;
 using System.Windows.Media;
+using BetterDP;
 
 namespace ViewKit
 {
@@ -30,40 +31,40 @@ namespace ViewKit
         /// Large and Medium are independent flags; nothing here stops both being true.
         /// </summary>
         [BetterDP.DP]
-        public bool Large { get; set; }
+        public bool Large { get => this.Get<bool>(); set => this.Set(value); }
 
         [BetterDP.DP]
-        public bool Medium { get; set; }
+        public bool Medium { get => this.Get<bool>(); set => this.Set(value); }
 
         [BetterDP.DP]
-        public bool AsDefault { get; set; }
+        public bool AsDefault { get => this.Get<bool>(); set => this.Set(value); }
 
         /// <summary>
         /// A System.Drawing Icon, unlike CustomImage, which is a WPF ImageSource; this class never
         /// chooses between them.
         /// </summary>
         [BetterDP.DP]
-        public Icon TemplateImage { get; set; }
+        public Icon TemplateImage { get => this.Get<Icon>(); set => this.Set(value); }
 
         [BetterDP.DP]
-        public ImageSource CustomImage { get; set; }
+        public ImageSource CustomImage { get => this.Get<ImageSource>(); set => this.Set(value); }
 
         [BetterDP.DP(DefaultValue = ImagePosition.Left)]
-        public ImagePosition ImagePosition { get; set; }
+        public ImagePosition ImagePosition { get => this.Get<ImagePosition>(); set => this.Set(value); }
 
         [BetterDP.DP]
-        public double ImageSize { get; set; }
+        public double ImageSize { get => this.Get<double>(); set => this.Set(value); }
 
         [BetterDP.DP]
-        public Thickness ImageMargin { get; set; }
+        public Thickness ImageMargin { get => this.Get<Thickness>(); set => this.Set(value); }
 
         [BetterDP.DP]
-        public Thickness ContentPadding { get; set; }
+        public Thickness ContentPadding { get => this.Get<Thickness>(); set => this.Set(value); }
 
         [BetterDP.DP]
-        public System.Windows.CornerRadius CornerRadius { get; set; }
+        public System.Windows.CornerRadius CornerRadius { get => this.Get<System.Windows.CornerRadius>(); set => this.Set(value); }
 
         [BetterDP.DP]
-        public bool ImageOnly { get; set; }
+        public bool ImageOnly { get => this.Get<bool>(); set => this.Set(value); }
     }
 }

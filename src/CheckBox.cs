@@ -1,4 +1,5 @@
 using System.Windows;
+using BetterDP;
 
 namespace ViewKit
 {
@@ -25,18 +26,18 @@ namespace ViewKit
         /// Body and Primary apply until a value is set, whether locally or by a style.
         /// </summary>
         [BetterDP.DP(DefaultValue = Text.Style.Body)]
-        public Text.Style TextStyle { get; set; }
+        public Text.Style TextStyle { get => this.Get<Text.Style>(); set => this.Set(value); }
 
         [BetterDP.DP(DefaultValue = Text.ColorStyle.Primary)]
-        public Text.ColorStyle TextColorStyle { get; set; }
+        public Text.ColorStyle TextColorStyle { get => this.Get<Text.ColorStyle>(); set => this.Set(value); }
 
         /// <summary>
         /// Bold and SemiBold are separate flags; this class sets no precedence when both are true.
         /// </summary>
         [BetterDP.DP]
-        public bool Bold { get; set; }
+        public bool Bold { get => this.Get<bool>(); set => this.Set(value); }
 
         [BetterDP.DP]
-        public bool SemiBold { get; set; }
+        public bool SemiBold { get => this.Get<bool>(); set => this.Set(value); }
     }
 }

@@ -84,7 +84,7 @@ namespace ViewKit
                 {
                     owner.Cursor = cursor;
                 }
-            }, new SolidColorBrush((Color)ColorConverter.ConvertFromString("#ECECEC")), Colors.Color(Colors.PredefinedColor.DarkWindowBackground, Appearance));
+            }, new SolidColorBrush((Color)ColorConverter.ConvertFromString("#ECECEC")), Colors.Color(Colors.PredefinedColor.DarkWindowBackground, (VisualAppearance)GetValue(ViewKit.Appearance.AppearanceProperty)));
             ColumnReorderListViewManager.DidDragToLeftBorder = () =>
             {
                 if (weakReference.TryGetTarget(out var owner))
@@ -366,7 +366,7 @@ namespace ViewKit
             {
                 if (weakReference.TryGetTarget(out var owner))
                 {
-                    if (owner.GetVisualChild<ScrollViewer>() is ScrollViewer scrollViewer)
+                    if (owner.GetVisualChild<System.Windows.Controls.ScrollViewer>() is System.Windows.Controls.ScrollViewer scrollViewer)
                     {
                         var scrollVertical = owner.ScrollSpeedValue;
                         // Each tick moves the view 5 px in ScrollDirection (-1 left, +1 right). At

@@ -11,7 +11,7 @@ namespace ViewKit
     /// Shortcut for constructing colors
     /// </summary>
     [MarkupExtensionReturnType(typeof(SolidColorBrush))]
-    public class Color : MarkupExtension
+    public class ColorExtension : MarkupExtension
     {
         /// <summary>
         /// XAML markup extension that resolves a named colour for the current appearance and keeps
@@ -34,7 +34,7 @@ namespace ViewKit
         /// Colors.Initialize runs before any colour is resolved, so ColorSet lookups in
         /// ProvideColor see the colour set.
         /// </summary>
-        public Color(string name) {
+        public ColorExtension(string name) {
             Colors.Initialize();
             Name = name;
         }

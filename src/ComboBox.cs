@@ -48,7 +48,7 @@ namespace ViewKit
             this.Width = child.DesiredSize.Width * 1.15;
             if (this.Items.Count > 0 && this.ItemContainerGenerator.ContainerFromItem(this.Items[0]) is FrameworkElement visual)
             {
-              ScrollViewer visualAncestor = visual.GetVisualAncestor<ScrollViewer>();
+              System.Windows.Controls.ScrollViewer visualAncestor = visual.GetVisualAncestor<System.Windows.Controls.ScrollViewer>();
               // The popup is widened by the scrollbar width only when the item list actually
               // scrolls.
               if (visualAncestor != null && visualAncestor.ComputedVerticalScrollBarVisibility == System.Windows.Visibility.Visible)
@@ -107,7 +107,7 @@ namespace ViewKit
       {
         // A scrolling list is not centred, since item offsets would no longer match their
         // positions on screen.
-        if (visual.GetVisualAncestor<ScrollViewer>() is ScrollViewer visualAncestor && visualAncestor.ComputedVerticalScrollBarVisibility == System.Windows.Visibility.Visible)
+        if (visual.GetVisualAncestor<System.Windows.Controls.ScrollViewer>() is System.Windows.Controls.ScrollViewer visualAncestor && visualAncestor.ComputedVerticalScrollBarVisibility == System.Windows.Visibility.Visible)
           return new CustomPopupPlacement[1]
           {
             new CustomPopupPlacement(new Point(0.0, 0.0), PopupPrimaryAxis.Vertical)

@@ -121,7 +121,7 @@ namespace ViewKit {
 
             // The scroll viewer is taken only once; a reload keeps the first one and re-subscribes
             // only when it was null.
-            if (Parent is ScrollViewer scrollViewer && ScrollViewer == null) {
+            if (Parent is System.Windows.Controls.ScrollViewer scrollViewer && ScrollViewer == null) {
                 scrollViewer.SizeChanged += this.OnScrollViewerSizeChanged;
                 this.ScrollViewer = scrollViewer;
             }
@@ -343,7 +343,7 @@ namespace ViewKit {
 
         private double? GetScrollViewerWidth() =>
             this.ScrollViewer == null ? (double?)null : (this.ScrollViewer.ActualWidth - 6.0);
-        private ScrollViewer ScrollViewer;
+        private System.Windows.Controls.ScrollViewer ScrollViewer;
         #endregion
     }
 }

@@ -79,7 +79,7 @@ namespace ViewKit
             Update();
         }
 
-        public void HighlightItem(int? index, bool highlightPurgeable)
+        public void HighlightItem(int? index, bool highlightPurgeable = false)
         {
             Highlight = index;
             HighlightPurgeable = highlightPurgeable;

@@ -16,7 +16,7 @@ namespace ViewKit
     /// </summary>
     public partial class DataSizeViewController : UserControl, IControl
     {
-        public static readonly DependencyProperty AppearanceProperty = Appearance.AppearanceProperty.AddOwner(typeof(DataSizeViewController));
+        public static readonly DependencyProperty AppearanceProperty = ViewKit.Appearance.AppearanceProperty.AddOwner(typeof(DataSizeViewController));
         
         static DataSizeViewController()
         {
@@ -32,17 +32,17 @@ namespace ViewKit
             InitializeComponent();
         }
 
-        [DP] public ulong Total { get; set; }
-        [DP] public ulong Free { get; set; }
-        [DP] public ulong Purgeable { get; set; }
+        [DP] public ulong Total { get => this.Get<ulong>(); set => this.Set(value); }
+        [DP] public ulong Free { get => this.Get<ulong>(); set => this.Set(value); }
+        [DP] public ulong Purgeable { get => this.Get<ulong>(); set => this.Set(value); }
         
         List<DataSizeItem> Items { get; set; }
-        [DP] public ObservableCollection<DataSizeDisplayItem> ItemsCollection { get; set; }
-        [DP] public ICollectionView ItemsView { get; set; }
+        [DP] public ObservableCollection<DataSizeDisplayItem> ItemsCollection { get => this.Get<ObservableCollection<DataSizeDisplayItem>>(); set => this.Set(value); }
+        [DP] public ICollectionView ItemsView { get => this.Get<ICollectionView>(); set => this.Set(value); }
         
-        [DP] public DataSizeDisplayItem HighlightedItem { get; set; }
-        [DP] public bool HighlightPurgeable { get; set; }
-        [DP] public string DetailText { get; set; }
+        [DP] public DataSizeDisplayItem HighlightedItem { get => this.Get<DataSizeDisplayItem>(); set => this.Set(value); }
+        [DP] public bool HighlightPurgeable { get => this.Get<bool>(); set => this.Set(value); }
+        [DP] public string DetailText { get => this.Get<string>(); set => this.Set(value); }
         
         public VisualAppearance Appearance
         {
@@ -215,18 +215,18 @@ namespace ViewKit
         }
 
         [DP]
-        public string Title { get; set; }
+        public string Title { get => this.Get<string>(); set => this.Set(value); }
 
         [DP]
-        public ulong Size { get; set; }
+        public ulong Size { get => this.Get<ulong>(); set => this.Set(value); }
 
         [DP]
-        public string PurgeableTitle { get; set; }
+        public string PurgeableTitle { get => this.Get<string>(); set => this.Set(value); }
 
         [DP]
-        public ulong Purgeable { get; set; }
+        public ulong Purgeable { get => this.Get<ulong>(); set => this.Set(value); }
 
         [DP]
-        public System.Windows.Media.Brush Color { get; set; }
+        public System.Windows.Media.Brush Color { get => this.Get<System.Windows.Media.Brush>(); set => this.Set(value); }
     }
 }

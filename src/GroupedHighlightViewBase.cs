@@ -104,7 +104,7 @@ namespace ViewKit
             BorderBrushProperty = DependencyProperty.Register("BorderBrush", typeof(Brush), typeof(GroupedHighlightViewBase), new PropertyMetadata(null));
             SeparatorBrushProperty = DependencyProperty.Register("SeparatorBrush", typeof(SolidColorBrush), typeof(GroupedHighlightViewBase), new PropertyMetadata(null));
             SeparatorLeftMarginProperty = DependencyProperty.Register("SeparatorLeftMargin", typeof(double), typeof(GroupedHighlightViewBase), new PropertyMetadata(0.0));
-            SeparatorRightMarginProperty = DependencyProperty.Register("SeparatorRightMargin", typeof(double), typeof(GroupedHighlightViewBase), new PropertyMetadata(null));
+            SeparatorRightMarginProperty = DependencyProperty.Register("SeparatorRightMargin", typeof(double), typeof(GroupedHighlightViewBase), new PropertyMetadata(0.0));
             CornersTypeProperty = DependencyProperty.Register("CornersType", typeof(CornersStyle), typeof(GroupedHighlightViewBase), new PropertyMetadata(CornersStyle.Automatic));
             AlternateProperty = DependencyProperty.Register("Alternate", typeof(bool), typeof(GroupedHighlightViewBase), new PropertyMetadata(false));
 

@@ -1,6 +1,5 @@
 using BetterDP;
 using Functional;
-using Functional.Maybe;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -47,6 +46,7 @@ namespace ViewKit
             // clears and refills Items and never replaces the collection.
             ItemsView = CollectionViewSource.GetDefaultView(Items);
             InitializeComponent();
+            TreeView.AddHandler(AdornedTreeView.ShouldSelectItemEvent, new AdornedTreeView.ShouldSelectItemEventHandler(TreeView_ShouldSelectItem));
         }
 
         public void SelectFirstItem()
@@ -149,26 +149,26 @@ namespace ViewKit
             }
         }
         [DP]
-        ObservableCollection<Item> Items { get; set; }
+        ObservableCollection<Item> Items { get => this.Get<ObservableCollection<Item>>(); set => this.Set(value); }
         [DP]
-        public ICollectionView ItemsView { get; private set; }
+        public ICollectionView ItemsView { get => this.Get<ICollectionView>(); private set => this.Set(value); }
         /// <summary>
         /// Default true.
         /// </summary>
         [Obsolete("Set per-section style via SectionInfo.ItemsStyle (e.g. HighlightListItemStyle.NoArrow) instead. This DP only affects HighlightListItemStyle.Default and DefaultSmall.")]
         [DP(DefaultValue = true)]
-        public bool ShowArrows { get; set; }
+        public bool ShowArrows { get => this.Get<bool>(); set => this.Set(value); }
         /// <summary>
         /// Default false.
         /// </summary>
         [Obsolete("Set per-section style via SectionInfo.ItemsStyle (HighlightListItemStyle.Status) instead. This DP only affects HighlightListItemStyle.Default and DefaultSmall.")]
         [DP(DefaultValue = false)]
-        public bool ShowStatus { get; set; }
+        public bool ShowStatus { get => this.Get<bool>(); set => this.Set(value); }
         /// <summary>
         /// Default Normal.
         /// </summary>
         [DP(DefaultValue = HighlightStyle.Normal)]
-        public HighlightStyle HighlightMode { get; set; }
+        public HighlightStyle HighlightMode { get => this.Get<HighlightStyle>(); set => this.Set(value); }
         public enum HighlightStyle
         {
             Normal,
@@ -337,43 +337,43 @@ namespace ViewKit
             }
 
             [DP]
-            public IDisplayable DisplayableItem { get; set; }
+            public IDisplayable DisplayableItem { get => this.Get<IDisplayable>(); set => this.Set(value); }
             [DP]
-            public UISymbol Icon { get; set; }
+            public UISymbol Icon { get => this.Get<UISymbol>(); set => this.Set(value); }
             [DP]
-            public UISymbol SelectedIcon { get; set; }
+            public UISymbol SelectedIcon { get => this.Get<UISymbol>(); set => this.Set(value); }
             [DP]
-            public UISymbol DisplayedIcon { get; set; }
+            public UISymbol DisplayedIcon { get => this.Get<UISymbol>(); set => this.Set(value); }
             /// <summary>
             /// Default false;
             /// </summary>
             [DP]
-            public bool IsSection { get; set; }
+            public bool IsSection { get => this.Get<bool>(); set => this.Set(value); }
             [DP]
-            public bool IsSelected { get; set; }
+            public bool IsSelected { get => this.Get<bool>(); set => this.Set(value); }
             /// <summary>
             /// Default false;
             /// </summary>
             [DP(DefaultValue = false)]
-            public bool IsCollapsible { get; set; }
+            public bool IsCollapsible { get => this.Get<bool>(); set => this.Set(value); }
             /// <summary>
             /// Default true;
             /// </summary>
             [DP(DefaultValue = true)]
-            public bool IsExpanded { get; set; }
+            public bool IsExpanded { get => this.Get<bool>(); set => this.Set(value); }
             /// <summary>
             /// Plain CLR property, not a DP, so it cannot be bound.
             /// </summary>
             public Action<bool> OnExpandedChanged { get; set; }
             [DP]
-            public ObservableCollection<Item> Children { get; set; }
+            public ObservableCollection<Item> Children { get => this.Get<ObservableCollection<Item>>(); set => this.Set(value); }
             [DP]
-            public ICollectionView ChildrenView { get; set; }
+            public ICollectionView ChildrenView { get => this.Get<ICollectionView>(); set => this.Set(value); }
             /// <summary>
             /// Default Default.
             /// </summary>
             [DP(DefaultValue = HighlightListItemStyle.Default)]
-            public HighlightListItemStyle Style { get; set; }
+            public HighlightListItemStyle Style { get => this.Get<HighlightListItemStyle>(); set => this.Set(value); }
         }
     }
 }

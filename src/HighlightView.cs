@@ -28,7 +28,7 @@ namespace ViewKit
         {
             // Set in the constructor rather than as a default value; a later style setter for
             // ShadowColor is overridden by this local value.
-            ShadowColor = Colors.Black;
+            ShadowColor = System.Windows.Media.Colors.Black;
         }
 
         public VisualAppearance Appearance

@@ -11,14 +11,14 @@ namespace ViewKit
     /// Automatic image setup for given images
     /// </summary>
     [MarkupExtensionReturnType(typeof(System.Drawing.Icon))]
-    public class Icon : MarkupExtension
+    public class IconExtension : MarkupExtension
     {
         /// <summary>
         /// Resolves the name through the same cached converter as markup; returns null when no file
         /// is found or it fails to load.
         /// </summary>
         public static System.Drawing.Icon? IconNamed(string name) {
-            return new Icon(name).ProvideValue(null) as System.Drawing.Icon;
+            return new IconExtension(name).ProvideValue(null) as System.Drawing.Icon;
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace ViewKit
         /// Setup the markup to use the given name.ico
         /// </summary>
         /// <param name="name"></param>
-        public Icon(string? name) {
+        public IconExtension(string? name) {
             Name = name;
             Binding = null;
         }
@@ -49,7 +49,7 @@ namespace ViewKit
         /// Setup to use the given binding
         /// </summary>
         /// <param name="binding"></param>
-        public Icon(Binding? binding) {
+        public IconExtension(Binding? binding) {
             Name = null;
             Binding = binding;
         }

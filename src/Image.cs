@@ -15,7 +15,7 @@ namespace ViewKit
 	/// the wanted size.
 	/// </summary>
 	[MarkupExtensionReturnType(typeof(BitmapFrame))]
-	public class Image : MarkupExtension
+	public class ImageExtension : MarkupExtension
 	{
 		public static bool GetIsTemplate(ImageSource target)
 		{
@@ -26,21 +26,21 @@ namespace ViewKit
 			target.SetValue(IsTemplateProperty, value);
 		}
 
-		public Image(string name)
+		public ImageExtension(string name)
 			: this(name, 0d)
 		{
 		}
-		public Image(Binding binding)
+		public ImageExtension(Binding binding)
 			: this(binding, 0d)
 		{
 		}
-		public Image(string name, double size)
+		public ImageExtension(string name, double size)
 		{
 			Name = name;
 			Binding = null;
 			Size = size;
 		}
-		public Image(Binding binding, double size)
+		public ImageExtension(Binding binding, double size)
 		{
 			Name = null;
 			Binding = binding;
@@ -49,7 +49,7 @@ namespace ViewKit
 
 		public static BitmapFrame ImageNamed(string name, double size = 0)
 		{
-			return new Image(name, size).ProvideValue(null) as BitmapFrame;
+			return new ImageExtension(name, size).ProvideValue(null) as BitmapFrame;
 		}
 		public static string PathForImageNamed(string name)
 		{
@@ -115,8 +115,8 @@ namespace ViewKit
 
 				// Lookup order is registered or cached frames, then symbols, then a file path,
 				// then the bundle. A name ending in "_Template" is treated as a template image.
-				if (Image.CachedImages.ContainsKey(name)) {
-					return Imaging.BestBitmapFrame(Image.CachedImages[name], size, name.EndsWith("_Template"));
+				if (ImageExtension.CachedImages.ContainsKey(name)) {
+					return Imaging.BestBitmapFrame(ImageExtension.CachedImages[name], size, name.EndsWith("_Template"));
 				} else if (UISymbols.Symbol(name) is UISymbol symbol) {
 					return symbol.Image.Value;
 				} else if (File.Exists(name)) {
@@ -125,7 +125,7 @@ namespace ViewKit
 					var frames = Imaging.BitmapFrames(path);
 					// An empty frame list is not cached, so a later lookup tries the bundle again.
 					if (frames.Length > 0) {
-						Image.CachedImages[name] = frames;
+						ImageExtension.CachedImages[name] = frames;
 					}
 					return Imaging.BestBitmapFrame(frames, size, name.EndsWith("_Template"));
 				}

@@ -15,11 +15,11 @@ namespace ViewKit
             DP.InitializeProperties(typeof(ImageAndTextButtonController));
         }
         [DP]
-        public string Title { get; set; }
+        public string Title { get => this.Get<string>(); set => this.Set(value); }
         [DP]
-        public UISymbol Icon { get; set; }
+        public UISymbol Icon { get => this.Get<UISymbol>(); set => this.Set(value); }
         [DP]
-        public bool Highlight { get; set; }
+        public bool Highlight { get => this.Get<bool>(); set => this.Set(value); }
         public ImageAndTextButtonController(string title, UISymbol icon, System.Action action)
         {
             Title = title;

@@ -23,7 +23,7 @@ public class ImageNameToImage : MarkupExtension, IValueConverter
         if (value is not string s) { throw new ArgumentException("Invalid value", nameof(value)); }
         
         // The second argument is always 0.
-        return Image.ImageNamed(s, 0D);
+        return ImageExtension.ImageNamed(s, 0D);
     }
 
     // Called in one-way conversion

@@ -22,8 +22,8 @@ namespace ViewKit
             // properties are initialized.
             AppearanceProperty = ViewKit.Appearance.AppearanceProperty.AddOwner(typeof(UserControl));
             
-            // This must run once per type before any instance exists; the [DP] auto-properties
-            // below rely on it to become dependency properties.
+            // This must run once per type before any instance exists; it registers the [DP]
+            // properties below as dependency properties.
             DP.InitializeProperties(typeof(InfoViewController));
         }
 
@@ -146,35 +146,35 @@ namespace ViewKit
         }
 
         [DP]
-        public Icon Icon { get; set; }
+        public Icon Icon { get => this.Get<Icon>(); set => this.Set(value); }
         /// <summary>
         /// Set by UpdateStyle from Icon or, when Icon is null, from a default chosen by
         /// DisplayStyle; callers set Icon instead.
         /// </summary>
         [DP]
-        public Icon DisplayedIcon { get; set; }
+        public Icon DisplayedIcon { get => this.Get<Icon>(); set => this.Set(value); }
 
         [DP]
-        public string Info { get; set; }
+        public string Info { get => this.Get<string>(); set => this.Set(value); }
 
         [DP]
-        public string Info2 { get; set; }
+        public string Info2 { get => this.Get<string>(); set => this.Set(value); }
 
         [DP]
-        public string LinkTitle { get; set; }
+        public string LinkTitle { get => this.Get<string>(); set => this.Set(value); }
 
         [DP]
-        public Action OnCloseClick { get; set; }
+        public Action OnCloseClick { get => this.Get<Action>(); set => this.Set(value); }
 
         [DP(DefaultValue = Text.Style.Body)]
-        public Text.Style TextStyle1 { get; set; }
+        public Text.Style TextStyle1 { get => this.Get<Text.Style>(); set => this.Set(value); }
         [DP(DefaultValue = Text.Style.Body)]
-        public Text.Style TextStyle2 { get; set; }
+        public Text.Style TextStyle2 { get => this.Get<Text.Style>(); set => this.Set(value); }
 
         [DP(DefaultValue = Text.ColorStyle.Primary)]
-        public Text.ColorStyle TextColorStyle1 { get; set; }
+        public Text.ColorStyle TextColorStyle1 { get => this.Get<Text.ColorStyle>(); set => this.Set(value); }
         [DP(DefaultValue = Text.ColorStyle.Primary)]
-        public Text.ColorStyle TextColorStyle2 { get; set; }
+        public Text.ColorStyle TextColorStyle2 { get => this.Get<Text.ColorStyle>(); set => this.Set(value); }
 
         public enum DisplayStyles
         {
@@ -186,16 +186,16 @@ namespace ViewKit
         }
 
         [DP(DefaultValue = DisplayStyles.Info)]
-        public DisplayStyles DisplayStyle { get; set; }
+        public DisplayStyles DisplayStyle { get => this.Get<DisplayStyles>(); set => this.Set(value); }
 
         /// <summary>
         /// Both brushes are recomputed by UpdateStyle, so values assigned from outside are replaced
         /// on the next style update.
         /// </summary>
         [DP]
-        public System.Windows.Media.SolidColorBrush BackgroundColor { get; set; }
+        public System.Windows.Media.SolidColorBrush BackgroundColor { get => this.Get<System.Windows.Media.SolidColorBrush>(); set => this.Set(value); }
         [DP]
-        public System.Windows.Media.SolidColorBrush Color { get; set; }
+        public System.Windows.Media.SolidColorBrush Color { get => this.Get<System.Windows.Media.SolidColorBrush>(); set => this.Set(value); }
 
         private void OnCloseButtonClick(object sender, RoutedEventArgs e)
         {

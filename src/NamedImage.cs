@@ -39,14 +39,14 @@ namespace ViewKit
 			// the plain name is used.
 			if (Appearance == VisualAppearance.Dark)
 			{
-				System.Windows.Media.ImageSource source = Image.ImageNamed(imageName + "-Dark", 0d);
+				System.Windows.Media.ImageSource source = ImageExtension.ImageNamed(imageName + "-Dark", 0d);
 				if (source != null)
 				{
 					Source = source;
 					return;
 				}
 			}
-			Source = Image.ImageNamed(imageName, 0d);
+			Source = ImageExtension.ImageNamed(imageName, 0d);
 		}
 
 		public VisualAppearance Appearance

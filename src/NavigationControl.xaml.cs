@@ -207,7 +207,7 @@ namespace ViewKit
         public enum AnimationStyle { Slide, Fade }
 
         [DP(DefaultValue = AnimationStyle.Slide)]
-        public AnimationStyle Animation { get; set; }
+        public AnimationStyle Animation { get => this.Get<AnimationStyle>(); set => this.Set(value); }
 
         private enum Direction { Left, Right }
     }

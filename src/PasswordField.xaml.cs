@@ -90,40 +90,40 @@ namespace ViewKit
         }
 
         [DP]
-        public string Placeholder { get; set; }
+        public string Placeholder { get => this.Get<string>(); set => this.Set(value); }
 
         [DP]
-        private Visibility PlaceholderVisibility { get; set; }
+        private Visibility PlaceholderVisibility { get => this.Get<Visibility>(); set => this.Set(value); }
 
         [DP]
-        public System.Drawing.Icon TemplateImage { get; set; }
+        public System.Drawing.Icon TemplateImage { get => this.Get<System.Drawing.Icon>(); set => this.Set(value); }
 
 		[DP]
-		public bool ShowClearButton { get; set; }
+		public bool ShowClearButton { get => this.Get<bool>(); set => this.Set(value); }
 
         [DP(DefaultValue = Color.Normal)]
-        public Color ColorStyle { get; set; }
+        public Color ColorStyle { get => this.Get<Color>(); set => this.Set(value); }
 
         [DP]
-        public bool BrightBackground { get; set; }
+        public bool BrightBackground { get => this.Get<bool>(); set => this.Set(value); }
         
 		[DP]
-		public System.Windows.Input.ICommand OnClear { get; set; }
+		public System.Windows.Input.ICommand OnClear { get => this.Get<System.Windows.Input.ICommand>(); set => this.Set(value); }
 
         [DP(DefaultValue = Visibility.Hidden)]
-        private Visibility ClearButtonVisibility { get; set; }
+        private Visibility ClearButtonVisibility { get => this.Get<Visibility>(); set => this.Set(value); }
         
         [DP]
-        public bool Small { get; set; }
+        public bool Small { get => this.Get<bool>(); set => this.Set(value); }
 
         [DP]
-        public System.Windows.Media.Brush Foreground { get; set; }
+        public System.Windows.Media.Brush Foreground { get => this.Get<System.Windows.Media.Brush>(); set => this.Set(value); }
 
         [DP]
-        public System.Windows.Media.FontFamily FontFamily { get; set; }
+        public System.Windows.Media.FontFamily FontFamily { get => this.Get<System.Windows.Media.FontFamily>(); set => this.Set(value); }
 
         [DP]
-        public double FontSize { get; set; }
+        public double FontSize { get => this.Get<double>(); set => this.Set(value); }
 
         public event RoutedEventHandler PasswordChanged
         {

@@ -1,5 +1,4 @@
 using System.Windows;
-using ColorSchemeKit;
 using System.Windows.Media;
 using System.Windows.Controls;
 using System.Drawing;

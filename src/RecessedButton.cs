@@ -1,6 +1,5 @@
 namespace ViewKit
 {
-    using ColorSchemeKit;
     using BetterDP;
     using System.Windows;
     using System.Windows.Media;

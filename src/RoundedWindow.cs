@@ -29,6 +29,14 @@ namespace ViewKit
             };
         }
 
+        public static readonly DependencyProperty AppearanceProperty = ViewKit.Appearance.AppearanceProperty.AddOwner(typeof(RoundedWindow));
+
+        public VisualAppearance Appearance
+        {
+            get => (VisualAppearance)GetValue(AppearanceProperty);
+            set => SetValue(AppearanceProperty, value);
+        }
+
         [DP]
         public bool HideTitle
         {

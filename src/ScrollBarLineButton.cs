@@ -1,5 +1,4 @@
 using System.Windows;
-using ColorSchemeKit;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Drawing;

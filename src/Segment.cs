@@ -6,7 +6,6 @@ namespace ViewKit
     using System.Windows.Media;
     using System.Drawing;
 	using System.Windows.Controls.Primitives;
-    using ColorSchemeKit;
     using BetterDP;
     /// <summary>
     /// Data item for one segment; SegmentedControl rewrites Index, Position, Type and IsSelected

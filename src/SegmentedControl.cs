@@ -1,5 +1,4 @@
 using System.Windows;
-using ColorSchemeKit;
 using System.Windows.Controls;
 using System.Linq;
 using System.Windows.Input;
@@ -119,6 +118,11 @@ namespace ViewKit
 
 
 
+        protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
+        {
+            base.OnPropertyChanged(e);
+            DidChangeDependencyProperty(e.Property.Name, e.NewValue);
+        }
         /// <summary>
         /// Mirrors SelectedIndex into IsSelected; an index out of range deselects every segment.
         /// </summary>

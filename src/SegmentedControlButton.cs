@@ -1,7 +1,6 @@
 namespace ViewKit
 {
     using System.Windows;
-    using ColorSchemeKit;
     using System.Windows.Media;
     using System.Windows.Controls;
     using BetterDP;

@@ -17,7 +17,7 @@ namespace ViewKit
 			ShadowDepth = 4,
 			Direction = -90,
 			Opacity = 0.15,
-			Color = Colors.Black
+			Color = System.Windows.Media.Colors.Black
 		};
 
 		/// <summary>
@@ -29,7 +29,7 @@ namespace ViewKit
 			ShadowDepth = 4,
 			Direction = -90,
 			Opacity = 0.6,
-			Color = Colors.Black
+			Color = System.Windows.Media.Colors.Black
 		};
 	}
 

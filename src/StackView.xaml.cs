@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Windows;
+using BetterDP;
 using System.Windows.Controls;
 
 namespace ViewKit

@@ -12,6 +12,11 @@ namespace ViewKit {
 		/// <summary>
 		/// always draw black or white, never transparent or grey.
 		/// </summary>
-		MacOS
+		MacOS,
+
+		/// <summary>
+		/// drawn in the button's Color, lighter under the mouse
+		/// </summary>
+		IconColor
 	}
 }

@@ -34,9 +34,9 @@ namespace ViewKit
         }
 
         [DP]
-        public System.Windows.CornerRadius CornerRadius { get; set; }
+        public System.Windows.CornerRadius CornerRadius { get => this.Get<System.Windows.CornerRadius>(); set => this.Set(value); }
 
         [DP]
-        public UserControl ContentControl { get; set; }
+        public UserControl ContentControl { get => this.Get<UserControl>(); set => this.Set(value); }
     }
 }

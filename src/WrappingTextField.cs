@@ -3,7 +3,6 @@ using BetterDP;
 using System.Windows;
 using System.Windows.Controls;
 
-using ViewKit.Appearance;
 
 using ValueTransformers;
 

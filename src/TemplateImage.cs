@@ -8,7 +8,6 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using BetterDP;
 using ColorSetKit;
-using FunctionalSharp;
 using Color = System.Windows.Media.Color;
 using Icon = System.Drawing.Icon;
 using Size = System.Windows.Size;
@@ -21,22 +20,22 @@ namespace ViewKit
 	/// Shows an Icon or Source recoloured to Color or the shared "Accent" colour. It renders at 0.6
 	/// opacity unless AsAccent or Opaque is set.
 	/// </summary>
-	public class NewTemplateImage : UserControl
+	public class TemplateImage : UserControl
 	{
 		// MARK: - Static
 		
-		private static readonly Dictionary<NewTemplateImageCacheKey, ImageSource> Cache = new Dictionary<NewTemplateImageCacheKey, ImageSource>();
+		private static readonly Dictionary<TemplateImageCacheKey, ImageSource> Cache = new Dictionary<TemplateImageCacheKey, ImageSource>();
 		
-		static NewTemplateImage()
+		static TemplateImage()
 		{
-			DP.InitializeProperties(typeof(NewTemplateImage));
-			DefaultStyleKeyProperty.OverrideMetadata(typeof(NewTemplateImage), 
-				new FrameworkPropertyMetadata(typeof(NewTemplateImage)));
+			DP.InitializeProperties(typeof(TemplateImage));
+			DefaultStyleKeyProperty.OverrideMetadata(typeof(TemplateImage), 
+				new FrameworkPropertyMetadata(typeof(TemplateImage)));
 		}
 		
 		// MARK: - Types
 		
-		private class NewTemplateImageCacheKey
+		private class TemplateImageCacheKey
 		{
 			private readonly bool AsAccent;
 			private readonly Icon Icon;
@@ -46,7 +45,7 @@ namespace ViewKit
 			private readonly double Width;
 			private readonly double Height;
 			
-			public NewTemplateImageCacheKey(NewTemplateImage templateImage)
+			public TemplateImageCacheKey(TemplateImage templateImage)
 			{
 				this.AsAccent = templateImage.AsAccent;
 				this.Icon = templateImage.Icon;
@@ -57,19 +56,19 @@ namespace ViewKit
 				this.Color = templateImage.Color;
 			}
 			
-			public static bool operator != (NewTemplateImageCacheKey key1, NewTemplateImageCacheKey key2)
+			public static bool operator != (TemplateImageCacheKey key1, TemplateImageCacheKey key2)
 			{
 				return !key1.Equals(key2);
 			}
 			
-			public static bool operator == (NewTemplateImageCacheKey key1, NewTemplateImageCacheKey key2)
+			public static bool operator == (TemplateImageCacheKey key1, TemplateImageCacheKey key2)
 			{
 				return key1.Equals(key2);
 			}
 			
 			public override bool Equals(object obj)
 			{
-				if (obj is NewTemplateImageCacheKey key) {
+				if (obj is TemplateImageCacheKey key) {
 					// Icon, Source and Color are compared with ==, so two distinct but identical
 					// brushes or images count as different keys.
 					return this.AsAccent == key.AsAccent &&
@@ -142,7 +141,7 @@ namespace ViewKit
 		}
 
 		public static readonly DependencyProperty ProcessedImageProperty = DependencyProperty.Register("ProcessedImage",
-			typeof(ImageSource), typeof(NewTemplateImage), new PropertyMetadata(null));
+			typeof(ImageSource), typeof(TemplateImage), new PropertyMetadata(null));
 
 		private ImageSource ProcessedImage
 		{
@@ -178,7 +177,7 @@ namespace ViewKit
 			// Once an image is processed it is never rebuilt, so later property changes only
 			// update the opacity.
 			if (this.ProcessedImage == null) {
-				NewTemplateImageCacheKey cacheKey = new NewTemplateImageCacheKey(this);
+				TemplateImageCacheKey cacheKey = new TemplateImageCacheKey(this);
 				if (Cache.ContainsKey(cacheKey)) {
 					this.ProcessedImage = Cache[cacheKey];
 				} else {
@@ -236,9 +235,10 @@ namespace ViewKit
 		{
 			// When AsAccent is set, the accent colour overrides Color. A missing brush falls back
 			// to black.
+			Colors.Initialize();
 			SolidColorBrush brush = this.AsAccent ? ColorSet.Shared.ColorNamed("Accent").Color : this.Color;
 			if (brush == null) {
-				brush = new SolidColorBrush(Colors.Black);
+				brush = new SolidColorBrush(System.Windows.Media.Colors.Black);
 			}
 			Bitmap colored = Imaging.BitmapWithColor(bitmap, brush.Color);
 			if (colored != null) {
