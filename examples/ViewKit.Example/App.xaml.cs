@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace ViewKit.Example
+{
+    public partial class App : Application
+    {
+    }
+}
