@@ -401,6 +401,9 @@ namespace ViewKit
         {
             base.OnPropertyChanged(e);
 
+            // ListView takes its default style key from a new View; this list keeps its own style.
+            if (e.Property == ViewProperty) DefaultStyleKey = typeof(CheckboxListView);
+
             // This cast means every column of the GridView must be a VKGridViewColumn. Any other
             // column type throws here when Appearance or IsEnabled changes.
             if (e.Property.Name == "Appearance" || e.Property.Name == "IsEnabled")
