@@ -14,18 +14,22 @@ namespace ViewKit
 		}
 
 		/// <summary>
-		/// The nearest ancestor of type T, not the element itself; null if there is none.
+		/// The element's ancestors, nearest first, not the element itself.
 		/// </summary>
-		public static T GetVisualAncestor<T>(this DependencyObject element) where T : DependencyObject
+		private static IEnumerable<DependencyObject> Ancestors(DependencyObject element)
 		{
 			for (var parent = ParentOf(element); parent != null; parent = ParentOf(parent))
 			{
-				if (parent is T found)
-				{
-					return found;
-				}
+				yield return parent;
 			}
-			return null;
+		}
+
+		/// <summary>
+		/// The nearest ancestor of type T; null if there is none.
+		/// </summary>
+		public static T GetVisualAncestor<T>(this DependencyObject element) where T : DependencyObject
+		{
+			return Ancestors(element).OfType<T>().FirstOrDefault();
 		}
 
 		/// <summary>
@@ -73,14 +77,7 @@ namespace ViewKit
 		/// </summary>
 		public static Visual Parent(DependencyObject element, Type type)
 		{
-			for (var parent = ParentOf(element); parent != null; parent = ParentOf(parent))
-			{
-				if (type.IsInstanceOfType(parent))
-				{
-					return parent as Visual;
-				}
-			}
-			return null;
+			return Ancestors(element).FirstOrDefault(type.IsInstanceOfType) as Visual;
 		}
 	}
 }
