@@ -49,8 +49,19 @@ namespace BetterDP
             return DependencyPropertyDescriptor.FromName(name, type, type)?.DependencyProperty;
         }
 
-        internal static DependencyProperty Require(DependencyObject target, string name) =>
-            Find(target.GetType(), name) ?? throw new InvalidOperationException($"{target.GetType().Name} has no dependency property {name}");
+        static readonly ConcurrentDictionary<(Type, string), DependencyProperty> Resolved = new();
+
+        /// The property that Get and Set reach, found once per instance type and name.
+        internal static DependencyProperty Require(DependencyObject target, string name)
+        {
+            var key = (target.GetType(), name);
+            if (!Resolved.TryGetValue(key, out var property))
+            {
+                property = Find(key.Item1, name) ?? throw new InvalidOperationException($"{key.Item1.Name} has no dependency property {name}");
+                Resolved[key] = property;
+            }
+            return property;
+        }
     }
 
     public static class DependencyObjectExtensions
