@@ -68,9 +68,9 @@ namespace ViewKit
                     if (prop is not null) {
                         // Attempting to assign it to a Color, we will need to extract the .Color and assign it
                         var type = prop.PropertyType;
-                        // A target property of type Color receives the brush's Color instead of
-                        // the brush itself, both now and on every later update.
-                        if (type == typeof(System.Windows.Media.Color))
+                        // A target property of type Color or Color? receives the brush's Color
+                        // instead of the brush itself, both now and on every later update.
+                        if (type == typeof(System.Windows.Media.Color) || type == typeof(System.Windows.Media.Color?))
                         {
                             // We note that it needs to be "unpacked" in the .Color case
                             asColor = true;

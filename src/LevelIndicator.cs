@@ -46,6 +46,12 @@ namespace ViewKit
 
 		private void OnLoad(object sender, RoutedEventArgs e)
 		{
+			// Items are otherwise built only when Minimum, Maximum or Value changes, so the
+			// defaults or an unchanged Value are built here once.
+			if (StarsCollection.Count == 0)
+			{
+				Update();
+			}
 			// The selection hook is attached only if a ListView ancestor exists and
 			// ListSelectionColor is already set at load time. Setting the colour later does not
 			// attach it.

@@ -202,8 +202,13 @@ namespace ViewKit
                 i++;
             }
 
-            // if no segment was selected, select first segment
-            if (selectedSegmentFound == false)
+            // XAML sets SelectedIndex before it adds the segments, so an index in range selects
+            // its segment here; otherwise, if no segment was selected, select first segment
+            if (this.SelectedIndex >= 0 && this.SelectedIndex < segments.Count)
+            {
+                this.DidChangeDependencyProperty("SelectedIndex", this.SelectedIndex);
+            }
+            else if (selectedSegmentFound == false)
             {
                 // Guarantees one selected segment once there are two or more.
                 segments[0].IsSelected = true;

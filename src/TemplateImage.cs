@@ -174,25 +174,23 @@ namespace ViewKit
 				return;
 			}
 			this.Updating = true;
-			// Once an image is processed it is never rebuilt, so later property changes only
-			// update the opacity.
-			if (this.ProcessedImage == null) {
-				TemplateImageCacheKey cacheKey = new TemplateImageCacheKey(this);
-				if (Cache.ContainsKey(cacheKey)) {
-					this.ProcessedImage = Cache[cacheKey];
+			// The image is rebuilt on every change of the watched properties; the cache keeps
+			// repeated combinations cheap.
+			TemplateImageCacheKey cacheKey = new TemplateImageCacheKey(this);
+			if (Cache.ContainsKey(cacheKey)) {
+				this.ProcessedImage = Cache[cacheKey];
+			} else {
+				// An Icon takes priority over Source. Only a BitmapImage source is processed,
+				// and any other ImageSource type yields null.
+				if (this.Icon != null) {
+					this.ProcessedImage = this.Process(this.Icon);
+				} else if (this.Source is BitmapImage bitmapImage) {
+					this.ProcessedImage = this.Process(bitmapImage);
 				} else {
-					// An Icon takes priority over Source. Only a BitmapImage source is processed,
-					// and any other ImageSource type yields null.
-					if (this.Icon != null) {
-						this.ProcessedImage = this.Process(this.Icon);
-					} else if (this.Source is BitmapImage bitmapImage) {
-						this.ProcessedImage = this.Process(bitmapImage);
-					} else {
-						this.ProcessedImage = null;
-					}
-					if (this.ProcessedImage != null) {
-						Cache[cacheKey] = this.ProcessedImage;
-					}
+					this.ProcessedImage = null;
+				}
+				if (this.ProcessedImage != null) {
+					Cache[cacheKey] = this.ProcessedImage;
 				}
 			}
 			this.Opacity = this.AsAccent || this.Opaque ? 1 : 0.6;

@@ -17,7 +17,12 @@ namespace ViewKit
                     // Unsubscribing the old box stops it from toggling this button and from
                     // keeping a reference to it.
                     if(e.OldValue is TextBox oldTarget) oldTarget.TextChanged -= control.TargetTextChanged;
-                    if(e.NewValue is TextBox newTarget) newTarget.TextChanged += control.TargetTextChanged;
+                    if(e.NewValue is TextBox newTarget)
+                    {
+                        newTarget.TextChanged += control.TargetTextChanged;
+                        // The target's current text sets the first visibility, before any TextChanged.
+                        control.TargetTextChanged(newTarget, null);
+                    }
                 }));
 
         static TextFieldClearButton()

@@ -7,7 +7,7 @@ using ValueTransformers;
 
 // Convert {TextStyleBinding} to FontWeight
 
-[ValueConversion(typeof(Text.Style), typeof(FontWeight))]
+[ValueConversion(typeof(Text.Style), typeof(System.Windows.FontWeight))]
 [MarkupExtensionReturnType(typeof(IValueConverter))]
 public class TextStyleToFontWeight : MarkupExtension, IValueConverter
 {
@@ -15,7 +15,7 @@ public class TextStyleToFontWeight : MarkupExtension, IValueConverter
 
     public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
     {
-        Helper.CheckTargetType(targetType, typeof(FontWeight));
+        Helper.CheckTargetType(targetType, typeof(System.Windows.FontWeight));
 
         // Only Text.Style values are accepted; null or any other type throws.
         if (value is not Text.Style s) { throw new ArgumentException("Invalid value", nameof(value)); }

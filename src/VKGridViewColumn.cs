@@ -78,7 +78,7 @@ namespace ViewKit
         [DP]
         public ListSortDirection SortDirection { get => this.Get<ListSortDirection>(); set => this.Set(value); }
 
-        [DP]
+        [DP(DefaultValue = true)]
         public bool CanResize { get => this.Get<bool>(); set => this.Set(value); }
 
         [DP]
