@@ -437,8 +437,9 @@ namespace ViewKit
         protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
         {
             base.OnPropertyChanged(e);
-            // These properties affect only this row's drawing.
-            if (e.Property.Name == "ForceHighlighted" || e.Property.Name == "Alternate")
+            // These properties affect only this row's drawing; Background also changes with the
+            // style's Appearance triggers.
+            if (e.Property.Name == "ForceHighlighted" || e.Property.Name == "Alternate" || e.Property.Name == "Background")
             {
                 InvalidateVisual();
             }
