@@ -220,15 +220,6 @@ namespace ViewKit
 			return null;
 		}
 		
-		private ImageSource Process(BitmapFrame frame)
-		{
-			System.Drawing.Bitmap bitmap = Imaging.BitmapSourceToBitmap(frame, new PngBitmapEncoder());
-			if (bitmap != null) {
-				return this.Process(bitmap);
-			}
-			return null;
-		}
-		
 		private ImageSource Process(System.Drawing.Bitmap bitmap)
 		{
 			// When AsAccent is set, the accent colour overrides Color. A missing brush falls back
