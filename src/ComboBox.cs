@@ -82,9 +82,8 @@ namespace ViewKit
       ToggleButton toggleButton = this.ToggleButton;
       if (toggleButton == null || toggleButton.IsChecked == this.IsDropDownOpen)
         return;
-      // Runs only when toggle and IsDropDownOpen disagree; it sets IsChecked to false, not to the
-      // dropdown state.
-      toggleButton.IsChecked = new bool?(false);
+      // Runs only when toggle and IsDropDownOpen disagree; the toggle follows the dropdown state.
+      toggleButton.IsChecked = new bool?(this.IsDropDownOpen);
     }
     
     private CustomPopupPlacement[] CenterToSelectedItem(

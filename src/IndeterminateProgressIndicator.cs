@@ -185,10 +185,18 @@ namespace ViewKit
 		{
 			AnimationPhase = (AnimationPhase + 1) % 12;
 
+			// Entries of indicators that were collected while animating are dropped, and the timer
+			// stops once none is left.
+			AnimatedObjects.RemoveAll(weak => !weak.IsAlive);
+			if (AnimatedObjects.Count == 0)
+			{
+				AnimationTimer.Stop();
+				AnimationPhase = 0;
+				return;
+			}
+
 			foreach (var weakReference in AnimatedObjects)
 			{
-				// Indicators that were collected are skipped, though their entries stay in the
-				// list until removed.
 				if (weakReference.Target is IndeterminateProgressIndicator ipi)
 				{
 					uint localPhase = AnimationPhase;

@@ -47,7 +47,7 @@ namespace ViewKit
 			// through.
 			if (MouseDownTime == null || DateTime.Now.Subtract(MouseDownTime.Value).TotalMilliseconds > System.Windows.Forms.SystemInformation.DoubleClickTime)
 			{
-				base.OnMouseUp(e);
+				base.OnPreviewMouseLeftButtonUp(e);
 				return;
 			}
 			MouseDownTime = null;

@@ -35,7 +35,7 @@ namespace ViewKit {
 
         protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e) {
             base.OnPropertyChanged(e);
-            if(e.Property.Name == nameof(WindowResizeMode)) {
+            if(e.Property.Name == nameof(WindowResizeMode) || e.Property.Name == nameof(Usage)) {
                 // Close stays enabled in every mode; Maximize is disabled under NoResize and
                 // CanMinimize, Minimize only under NoResize.
                 if(Usage == UsageType.Maximize && (WindowResizeMode == ResizeMode.NoResize || WindowResizeMode == ResizeMode.CanMinimize)) IsEnabled = false;

@@ -19,10 +19,11 @@ namespace ViewKit
             {
                 // The target's center is its left edge plus half its width, so 100 + 400/2 gives
                 // 300; the window's own half size is then subtracted to align centers.
-                double posX = window.Left + (window.Width / 2.0);
-                double posY = window.Top + (window.Height / 2.0);
-                posX -= self.Width / 2.0;
-                posY -= self.Height / 2.0;
+                // A size that was not set (NaN) is read from the laid-out size.
+                double posX = window.Left + ((double.IsNaN(window.Width) ? window.ActualWidth : window.Width) / 2.0);
+                double posY = window.Top + ((double.IsNaN(window.Height) ? window.ActualHeight : window.Height) / 2.0);
+                posX -= (double.IsNaN(self.Width) ? self.ActualWidth : self.Width) / 2.0;
+                posY -= (double.IsNaN(self.Height) ? self.ActualHeight : self.Height) / 2.0;
 
                 self.Left = posX;
                 self.Top = posY;
