@@ -28,7 +28,7 @@ namespace ViewKit
         [ConstructorArgument("increasingLightness")]
         public double IncreasingLightness { get; set; }
         // Observers will keep alive references to this object, so we must also keep track of the ones we made and remove them when the control is gone using CleanObservers
-        private static readonly List<PropertyObserver> Observers = new List<PropertyObserver>();
+        private static readonly List<(PropertyObserver Observer, WeakReference Target)> Observers = new List<(PropertyObserver Observer, WeakReference Target)>();
 
         /// <summary>
         /// Colors.Initialize runs before any colour is resolved, so ColorSet lookups in
@@ -101,6 +101,7 @@ namespace ViewKit
             var color = Fallback;
             var lightness = IncreasingLightness;
             var alpha = Alpha;
+            var explicitAppearance = Appearance;
             // Now check to see if we are a dependency object, and thus capable of distributing
             // visual change updates. If so, we can try to set it up for the visual change
             if (targetValue is not null && property != null) {
@@ -122,9 +123,11 @@ namespace ViewKit
                                 if (targetObject.IsSealed == false) { 
                                 
                                     // On a change the appearance is read from the target's
-                                    // IControl ancestor; a target without one is never updated,
-                                    // and an explicit Appearance is not reapplied.
+                                    // IControl ancestor; a target without one follows the shared
+                                    // appearance, unless the extension names its own Appearance,
+                                    // which is not reapplied.
                                     ViewKit.VisualAppearance? currentVisual = GetAppearance(weak.Target as FrameworkElement);
+                                    if (currentVisual == null && explicitAppearance == null) currentVisual = ViewKit.Appearance.Shared.CurrentVisualAppearance;
                                     if (currentVisual is VisualAppearance currentAppearance) {
                                         // Now we can compute the color since there is an active and appearance
                                         var newColor = ProvideColor(colorName, currentAppearance, color, lightness, alpha);
@@ -144,7 +147,7 @@ namespace ViewKit
                             }
                         }
                         catch { } // Ignore errors, because we don't care about assigning a value after we have already been destroyed
-                        // Every change event also prunes observers whose source has gone, in
+                        // Every change event also prunes observers whose source or target has gone, in
                         // addition to the pruning on each ProvideValue.
                         CleanObservers();
                     };
@@ -152,7 +155,7 @@ namespace ViewKit
                     // access takes its lock.
                     lock (Observers)
                     {
-                        Observers.Add(observer);
+                        Observers.Add((observer, weak));
                     }
                 }
             }
@@ -190,19 +193,19 @@ namespace ViewKit
         }
 
         /// <summary>
-        /// Remove and dispose the observers whose source is gone
+        /// Remove and dispose the observers whose source or target is gone
         /// </summary>
         private static void CleanObservers()
         {
             lock (Observers)
             {
-                // An observer whose Source is null is disposed and dropped from the list,
-                // releasing its handler and captured target reference.
+                // An observer whose Source or target is gone is disposed and dropped from the
+                // list, releasing its handler; the shared appearance itself is never collected.
                 Observers.RemoveAll(o =>
                 {
-                    if (o.Source == null)
+                    if (o.Observer.Source == null || !o.Target.IsAlive)
                     {
-                        o.Dispose();
+                        o.Observer.Dispose();
                         return true;
                     }
                     return false;

@@ -109,8 +109,11 @@ namespace ViewKit
 					}
 					catch {
 					}
-					// An element without an explicit Width or Height gives NaN here.
-					size = Math.Max(target.Width, target.Height) * scaleFactor;
+					// A side without an explicit Width or Height is NaN and passed over; with
+					// neither set, 256 stays.
+					if (!double.IsNaN(double.MaxNumber(target.Width, target.Height))) {
+						size = double.MaxNumber(target.Width, target.Height) * scaleFactor;
+					}
 				}
 
 				// Lookup order is registered or cached frames, then symbols, then a file path,
@@ -166,21 +169,19 @@ namespace ViewKit
 		public double Size { get; set; }
 		public override object ProvideValue(IServiceProvider provider)
 		{
-			// The converter is disposed when this method returns, which clears its target even if
-			// a binding still holds it. Bound images then size from the parameter or the 256
-			// default.
-			using (var converter = new Converter((provider?.GetService(typeof(IProvideValueTarget)) as IProvideValueTarget)?.TargetObject)) {
-				var binding = Binding;
-				if (binding != null) {
-					binding.Converter = converter;
-					// Passed as a double, so a positive Size overrides sizing by the target
-					// element.
-					binding.ConverterParameter = Size;
-					return binding.ProvideValue(provider);
-				}
-
-				return converter.Convert(Name, typeof(ImageSource), Size, null);
+			// The converter is not disposed here: a binding keeps it and sizes each image from its
+			// target element.
+			var converter = new Converter((provider?.GetService(typeof(IProvideValueTarget)) as IProvideValueTarget)?.TargetObject);
+			var binding = Binding;
+			if (binding != null) {
+				binding.Converter = converter;
+				// Passed as a double, so a positive Size overrides sizing by the target
+				// element.
+				binding.ConverterParameter = Size;
+				return binding.ProvideValue(provider);
 			}
+
+			return converter.Convert(Name, typeof(ImageSource), Size, null);
 		}
 	}
 }

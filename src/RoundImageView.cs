@@ -30,8 +30,9 @@ namespace ViewKit
 
         private void UpdateClip()
         {
-            // Uses the larger side, e.g. 40×30 gives radius 20, centred at (20,20).
-            var radius = Math.Max(Width, Height) / 2;
+            // Uses the shorter side, e.g. 40×30 gives radius 15, centred at (15,15); a side left
+            // unset (NaN) is passed over.
+            var radius = double.MinNumber(Width, Height) / 2;
             Clip = new EllipseGeometry(new Point(radius, radius), radius, radius);
         }
     }

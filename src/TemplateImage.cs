@@ -70,13 +70,14 @@ namespace ViewKit
 			{
 				if (obj is TemplateImageCacheKey key) {
 					// Icon, Source and Color are compared with ==, so two distinct but identical
-					// brushes or images count as different keys.
+					// brushes or images count as different keys. Equals on the sizes lets an
+					// unset (NaN) size match itself.
 					return this.AsAccent == key.AsAccent &&
 					       this.Icon == key.Icon &&
 					       this.Source == key.Source &&
 					       this.Opaque == key.Opaque &&
-					       this.Width == key.Width &&
-					       this.Height == key.Height &&
+					       this.Width.Equals(key.Width) &&
+					       this.Height.Equals(key.Height) &&
 					       this.Color == key.Color;
 				}
 				return false;
@@ -201,8 +202,9 @@ namespace ViewKit
 		
 		private ImageSource Process(Icon icon)
 		{
-			// Width and Height are NaN when unset, and Math.Max then returns NaN.
-			double desiredSize = Math.Max(this.Width, this.Height);
+			// Width and Height are NaN when unset: the side that is set is used, and with neither
+			// set the size is NaN, which picks the largest frame.
+			double desiredSize = double.MaxNumber(this.Width, this.Height);
 			double dpiScale = 1;
 			try {
 				using (Graphics graphics = Graphics.FromHwnd(IntPtr.Zero)) {
@@ -229,7 +231,7 @@ namespace ViewKit
 			if (brush == null) {
 				brush = new SolidColorBrush(System.Windows.Media.Colors.Black);
 			}
-			Bitmap colored = Imaging.BitmapWithColor(bitmap, brush.Color);
+			using Bitmap colored = Imaging.BitmapWithColor(bitmap, brush.Color);
 			if (colored != null) {
 				return Imaging.BitmapToBitmapImage(colored);
 			}
@@ -238,7 +240,8 @@ namespace ViewKit
 
 		private ImageSource Process(BitmapSource source)
 		{
-			System.Drawing.Bitmap bitmap = Imaging.BitmapSourceToBitmap(source, new PngBitmapEncoder());
+			// The GDI+ bitmaps are disposed once the WPF image has been made from them.
+			using System.Drawing.Bitmap bitmap = Imaging.BitmapSourceToBitmap(source, new PngBitmapEncoder());
 			if (bitmap != null) {
 				return this.Process(bitmap);
 			}

@@ -106,8 +106,9 @@ namespace ViewKit
 				catch {
 				}
 
-				if (targetObject is FrameworkElement targetElement) {
-					size = Math.Max(targetElement.Width, targetElement.Height) * scaleFactor;
+				// The larger side that is set; a side left unset is NaN, and 256 stays when neither is set.
+				if (targetObject is FrameworkElement targetElement && !double.IsNaN(double.MaxNumber(targetElement.Width, targetElement.Height))) {
+					size = double.MaxNumber(targetElement.Width, targetElement.Height) * scaleFactor;
 				}
 				// Symbol images are never treated as templates here, unlike UISymbol.Image.
 				return ViewKit.Imaging.BestBitmapFrame(icon, size, false);
