@@ -156,7 +156,8 @@ namespace ViewKit
 
         public void SetInitialSortedColumn()
         {
-            if (ItemsSource is ICollectionView collectionView)
+            // A view with no sort description yet has no sorted column to mark.
+            if (ItemsSource is ICollectionView collectionView && collectionView.SortDescriptions.Count > 0)
             {
                 SortDescription sortDescription = collectionView.SortDescriptions.FirstOrDefault();
 
@@ -187,6 +188,12 @@ namespace ViewKit
             {
                 if (gridViewColumnHeader.Column is VKGridViewColumn gridViewColumn)
                 {
+                    // The sort marker moves here from the column sorted before, as on a click.
+                    if (SortedColumn != null)
+                    {
+                        SortedColumn.IsSortedColumn = false;
+                    }
+
                     SortedColumn = gridViewColumn;
                     SortedColumn.IsSortedColumn = true;
                     SortedColumn.SortDirection = sortDescription.Direction;

@@ -142,14 +142,21 @@ namespace ViewKit {
 			} else if (GetAutoSort (listView)) {
 				// Old sort descriptions are cleared first so sorts do not stack across columns.
 				listView.Items.SortDescriptions.Clear ();
-				var view = listView.ItemsSource as ListCollectionView;
+				// The view of the items: ItemsSource itself when it is a view, else the default view
+				// of a list source.
+				var view = CollectionViewSource.GetDefaultView (listView.ItemsSource) as ListCollectionView;
 				if (view != null) {
-					// A custom comparer applies only when ItemsSource is a ListCollectionView;
+					// A custom comparer applies when the items have a ListCollectionView, and a plain
+					// comparer (reversed for Descending) on a column without a property name;
 					// otherwise the property name is used.
 					var custom = comparer as CustomComparer;
 					if (custom != null) {
 						custom.Direction = direction;
 						view.CustomSort = custom;
+						return;
+					}
+					if (comparer != null && (property == null || property.Length == 0)) {
+						view.CustomSort = direction == ListSortDirection.Ascending ? comparer : System.Collections.Generic.Comparer<object>.Create ((x, y) => comparer.Compare (y, x));
 						return;
 					}
 				}

@@ -119,12 +119,13 @@ namespace ViewKit {
         /// </summary>
         private void ViewDidAppear(object sender, RoutedEventArgs e) {
 
-            // The scroll viewer is taken only once; a reload keeps the first one and re-subscribes
-            // only when it was null.
+            // The scroll viewer is taken only once; a reload keeps the first one and subscribes
+            // again, since every unload detaches SizeChanged.
             if (Parent is System.Windows.Controls.ScrollViewer scrollViewer && ScrollViewer == null) {
-                scrollViewer.SizeChanged += this.OnScrollViewerSizeChanged;
                 this.ScrollViewer = scrollViewer;
             }
+            if (ScrollViewer != null)
+                ScrollViewer.SizeChanged += this.OnScrollViewerSizeChanged;
 
             // IsAutoSized starts true and is then whatever ViewDidDisappear recorded, so columns
             // the user left wider or narrower than the view are not refitted on reload.
@@ -133,7 +134,8 @@ namespace ViewKit {
                 AutoSizeColumns();
             }
             //monitor when resizing state of window, to know if we have to auto resize
-            HwndSource = HwndSource.FromHwnd(new WindowInteropHelper(Window.GetWindow(Application.Current.MainWindow)).Handle);
+            // The hook goes on the window that hosts this header, which need not be the main one.
+            HwndSource = PresentationSource.FromVisual(this) as HwndSource;
             Hook = new HwndSourceHook(WindowProc);
             HwndSource?.AddHook(Hook);
         }
@@ -145,8 +147,7 @@ namespace ViewKit {
             // the next load needs this state.
             IsAutoSized = IsSized(); //during change to fullscreen or kioks mode, WM_EXITSIZEMOVE is not called, BUT control is disappeared
             HwndSource?.RemoveHook(Hook);
-            // SizeChanged was attached only when ScrollViewer was first set, and is detached on
-            // every unload.
+            // SizeChanged is attached on every load and detached on every unload.
             if (ScrollViewer != null)
                 ScrollViewer.SizeChanged -= this.OnScrollViewerSizeChanged;
 
@@ -298,7 +299,7 @@ namespace ViewKit {
                         var tmpWidth = gridViewColumn.Width + colWidthToAdd;
                         // Fixed-width columns (Max ≤ Min) are counted but never changed.
                         if (gridViewColumn.MaxColumnWidth is double maxColumnWidth && gridViewColumn.MinColumnWidth is double minColumnWidth && maxColumnWidth <= minColumnWidth) {
-                            totalWidth += gridViewColumn.Width;
+                            totalWidth += gridViewColumn.ActualWidth;
                             continue; //autoresize envaled, but columns is not resizeable
                         }
 
@@ -321,11 +322,11 @@ namespace ViewKit {
                         totalWidth += gridViewColumn.Width;
                     }
                     else {
-                        totalWidth += item.Width;
+                        totalWidth += item.ActualWidth;
                     }
                 }
-                // Only reached when a whole pass ends short of the target; non-VK columns are
-                // counted at their Width, not ActualWidth.
+                // Only reached when a whole pass ends short of the target; non-VK and fixed
+                // columns are counted at their ActualWidth, since an auto Width is NaN.
                 remainingWidth = scrollViewerWidth.Value - totalWidth;
             }
         }

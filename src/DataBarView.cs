@@ -121,7 +121,7 @@ namespace ViewKit
                     sum += CornerRadius - w;
                     w = CornerRadius;
                 }
-                else if (w + CornerRadius > sum)
+                else if (w - CornerRadius >= sum)
                 {
                     w -= sum;
                     sum = 0;

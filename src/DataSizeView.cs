@@ -251,7 +251,9 @@ namespace ViewKit
             var path = new Path
             {
                 Fill = color,
-                Data = new PathGeometry(new List<PathFigure>
+                // A whole circle starts and ends its arc at one point, which draws nothing, so it is
+                // an ellipse.
+                Data = ratio >= 100 ? new EllipseGeometry(new Point(centerX, centerY), radius, radius) : (Geometry)new PathGeometry(new List<PathFigure>
                 {
                     new PathFigure(
                         new Point(centerX, centerY),

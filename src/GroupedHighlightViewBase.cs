@@ -142,6 +142,7 @@ namespace ViewKit
             DrawBottomBorderLine = true;
             BackgroundRoundTopCorners = true;
             BackgroundRoundBottomCorners = true;
+            SeparatorLineMargin = 0;
 
             if (SeparatorLine == SeparatorStyle.MacOsStyle)
             {
@@ -152,7 +153,7 @@ namespace ViewKit
                 {
                     var img = this.GetVisualChild<Image>();
                     if (img != null)
-                        SeparatorLineMargin = Math.Max(img.TransformToAncestor(this).Transform(new Point(0, 0)).X + img.Width, 0);
+                        SeparatorLineMargin = Math.Max(img.TransformToAncestor(this).Transform(new Point(0, 0)).X + img.ActualWidth, 0);
                 }
             }
             else
@@ -439,7 +440,10 @@ namespace ViewKit
             base.OnPropertyChanged(e);
             // These properties affect only this row's drawing; Background also changes with the
             // style's Appearance triggers.
-            if (e.Property.Name == "ForceHighlighted" || e.Property.Name == "Alternate" || e.Property.Name == "Background")
+            if (e.Property.Name == "ForceHighlighted" || e.Property.Name == "Alternate" || e.Property.Name == "Background" ||
+                e.Property.Name == "BorderBrush" || e.Property.Name == "BorderThickness" || e.Property.Name == "SeparatorLine" ||
+                e.Property.Name == "SeparatorBrush" || e.Property.Name == "SeparatorLeftMargin" || e.Property.Name == "SeparatorRightMargin" ||
+                e.Property.Name == "CornersRadius" || e.Property.Name == "CornersType" || e.Property.Name == "HideTopBorderOnSelection")
             {
                 InvalidateVisual();
             }
