@@ -111,8 +111,9 @@ namespace ViewKit
 					}
 					// A side without an explicit Width or Height is NaN and passed over; with
 					// neither set, 256 stays.
-					if (!double.IsNaN(double.MaxNumber(target.Width, target.Height))) {
-						size = double.MaxNumber(target.Width, target.Height) * scaleFactor;
+					var elementSize = double.MaxNumber(target.Width, target.Height);
+					if (!double.IsNaN(elementSize)) {
+						size = elementSize * scaleFactor;
 					}
 				}
 

@@ -107,8 +107,11 @@ namespace ViewKit
 				}
 
 				// The larger side that is set; a side left unset is NaN, and 256 stays when neither is set.
-				if (targetObject is FrameworkElement targetElement && !double.IsNaN(double.MaxNumber(targetElement.Width, targetElement.Height))) {
-					size = double.MaxNumber(targetElement.Width, targetElement.Height) * scaleFactor;
+				if (targetObject is FrameworkElement targetElement) {
+					var elementSize = double.MaxNumber(targetElement.Width, targetElement.Height);
+					if (!double.IsNaN(elementSize)) {
+						size = elementSize * scaleFactor;
+					}
 				}
 				// Symbol images are never treated as templates here, unlike UISymbol.Image.
 				return ViewKit.Imaging.BestBitmapFrame(icon, size, false);
