@@ -18,9 +18,8 @@ public class BoolToDouble : MarkupExtension, IValueConverter
     public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
     {
         Helper.CheckTargetType(targetType, typeof(double));
-        var value2 = value is bool;
         // Only a boxed true gives 1.0; false, null and non-bool values all give 0.0.
-        return value2 && (bool)value ? 1.0D : 0.0D;
+        return value is bool && (bool)value ? 1.0D : 0.0D;
     }
 
     // Called in one-way conversion

@@ -92,9 +92,7 @@ namespace ViewKit
 
         protected override Size ArrangeOverride(Size size)
         {
-            {
-                Border.Arrange(new Rect(0, 0, size.Width, size.Height));
-            }
+            Border.Arrange(new Rect(0, 0, size.Width, size.Height));
             return size;
         }
 

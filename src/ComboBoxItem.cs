@@ -27,7 +27,7 @@ namespace ViewKit
     public VisualAppearance Appearance
     {
       get => (VisualAppearance) this.GetValue(ComboBoxItem.AppearanceProperty);
-      set => this.SetValue(ComboBoxItem.AppearanceProperty, (object) value);
+      set => this.SetValue(ComboBoxItem.AppearanceProperty, value);
     }
     
     [DP]

@@ -21,10 +21,10 @@ namespace ViewKit
     public VisualAppearance Appearance
     {
       get => (VisualAppearance) this.GetValue(ViewKit.ContextMenu.AppearanceProperty);
-      set => this.SetValue(ViewKit.ContextMenu.AppearanceProperty, (object) value);
+      set => this.SetValue(ViewKit.ContextMenu.AppearanceProperty, value);
     }
     
-    protected override DependencyObject GetContainerForItemOverride() => (DependencyObject) new MenuItem();
+    protected override DependencyObject GetContainerForItemOverride() => new MenuItem();
     
     protected override void OnOpened(RoutedEventArgs e)
     {

@@ -12,7 +12,7 @@ namespace ViewKit
         /// The overloads all chain to the full constructor, defaulting to no title, zero insets and
         /// no buttons.
         /// </summary>
-        public GenericBlockViewController(T controller) : this((string)null, controller)
+        public GenericBlockViewController(T controller) : this(null, controller)
         {
         }
 
@@ -20,15 +20,15 @@ namespace ViewKit
         {
         }
 
-        public GenericBlockViewController(T controller, EdgeInsets insets) : this((string)null, controller, insets)
+        public GenericBlockViewController(T controller, EdgeInsets insets) : this(null, controller, insets)
         {
         }
 
-        public GenericBlockViewController(string title, T controller, EdgeInsets insets) : this(title, controller, insets, (ButtonInfo)null)
+        public GenericBlockViewController(string title, T controller, EdgeInsets insets) : this(title, controller, insets, null)
         {
         }
 
-        public GenericBlockViewController(string title, T controller, EdgeInsets insets, ButtonInfo buttonInfo) : this(title, controller, insets, buttonInfo, (ButtonInfo)null)
+        public GenericBlockViewController(string title, T controller, EdgeInsets insets, ButtonInfo buttonInfo) : this(title, controller, insets, buttonInfo, null)
         {
         }
 

@@ -47,7 +47,7 @@ namespace ViewKit
 
 		private void WrappedPasswordBox_KeyUp(object sender, KeyEventArgs e)
 		{
-			if (e.Key == Key.Return || e.Key == Key.Return)
+			if (e.Key == Key.Return)
 			{
 				OnEnterKey?.Invoke(this);
 				// Marking the key handled stops the Enter key from bubbling further to parents

@@ -181,7 +181,7 @@ namespace ViewKit
                 {
                     segment.Position = Segment.SegmentPosition.First;
                 }                
-                else if ((uint)i == segments.Count-1)
+                else if (i == segments.Count-1)
                 {
                     segment.Position = Segment.SegmentPosition.Last;
                 }

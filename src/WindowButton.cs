@@ -20,7 +20,7 @@ namespace ViewKit {
 
         public WindowButton() {
             Click += (o, e) => {
-                var window = Window.GetWindow(this) as Window;
+                var window = Window.GetWindow(this);
                 // GetWindow yields null when the button is not inside a Window; the click then
                 // does nothing.
                 if(window == null) return;
