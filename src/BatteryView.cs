@@ -96,21 +96,21 @@ namespace ViewKit
                 var normalBrush = Appearance == VisualAppearance.Dark ?
                     Colors.Color(Colors.PredefinedColor.Neutral60, Appearance) :
                     Colors.Color(Colors.PredefinedColor.Neutral94, Appearance).ByChangingLightness(0.9);
-                var lowBrush = Colors.Color(Colors.PredefinedColor.Positive, Appearance);
+                var fillBrush = Colors.Color(Colors.PredefinedColor.Positive, Appearance);
                 // Below 20 uses Negative, 20 up to 50 uses Attention, 50 and above keeps Positive.
                 if (this.Percent < 20)
                 {
-                    lowBrush = Colors.Color(Colors.PredefinedColor.Negative, Appearance);
+                    fillBrush = Colors.Color(Colors.PredefinedColor.Negative, Appearance);
                 }
                 else if (this.Percent < 50)
                 {
-                    lowBrush = Colors.Color(Colors.PredefinedColor.Attention, Appearance);
+                    fillBrush = Colors.Color(Colors.PredefinedColor.Attention, Appearance);
                 }
 
                 Border.Background = normalBrush;
-                Fill.Background = lowBrush;
+                Fill.Background = fillBrush;
                 // The terminal only takes the charge colour once the battery is full.
-                Button.Background = this.Percent >= 100 ? lowBrush : normalBrush;
+                Button.Background = this.Percent >= 100 ? fillBrush : normalBrush;
                 this.BatteryFillWidth = Border.ActualWidth * this.Percent / 100;
                 Border.CornerRadius = new CornerRadius(Border.ActualWidth * 7 / 100);
                 Button.Width = Border.ActualWidth * 5 / 100;

@@ -98,10 +98,10 @@ namespace ViewKit
           new CustomPopupPlacement(new Point(0.0, 0.0), PopupPrimaryAxis.Vertical)
         };
       // Placement offsets are in device pixels, so DIP heights are multiplied by the DPI scale.
-      DpiScale dpi = VisualTreeHelper.GetDpi((Visual) this);
-      double num = 0.0;
+      DpiScale dpi = VisualTreeHelper.GetDpi(this);
+      double verticalOffset = 0.0;
       if (this.SelectedItem == null)
-        num -= visual.ActualHeight * dpi.DpiScaleY / 2.0;
+        verticalOffset -= visual.ActualHeight * dpi.DpiScaleY / 2.0;
       else
       {
         // A scrolling list is not centred, since item offsets would no longer match their
@@ -111,16 +111,16 @@ namespace ViewKit
           {
             new CustomPopupPlacement(new Point(0.0, 0.0), PopupPrimaryAxis.Vertical)
           };
-        foreach (object obj in (System.Collections.IEnumerable) this.Items)
+        foreach (object item in this.Items)
         {
-          if (this.ItemContainerGenerator.ContainerFromItem(obj) is FrameworkElement frameworkElement)
+          if (this.ItemContainerGenerator.ContainerFromItem(item) is FrameworkElement frameworkElement)
           {
             double actualHeight = frameworkElement.ActualHeight * dpi.DpiScaleY;
             if (frameworkElement is ComboBoxItem comboBoxItem)
             {
               if (comboBoxItem.IsSelected)
               {
-                num -= actualHeight / 2.0;
+                verticalOffset -= actualHeight / 2.0;
                 break;
               }
             }
@@ -131,14 +131,14 @@ namespace ViewKit
                 actualHeight = itemAncestor.ActualHeight * dpi.DpiScaleY;
             }
             // Adds up the heights of items above the selected one, and the selected one adds half
-            // its height; with 20-pixel items and the third selected, num is -50.
-            num -= actualHeight;
+            // its height; with 20-pixel items and the third selected, verticalOffset is -50.
+            verticalOffset -= actualHeight;
           }
         }
       }
       // The fixed -8, -4 nudge is added before centring on the box's vertical middle.
       Point point  = new Point(-8.0, -4.0);
-      point.Y += num + targetSize.Height / 2.0;
+      point.Y += verticalOffset + targetSize.Height / 2.0;
       return new CustomPopupPlacement[1]
       {
         new CustomPopupPlacement(point , PopupPrimaryAxis.Vertical)
@@ -155,7 +155,7 @@ namespace ViewKit
     public VisualAppearance Appearance
     {
       get => (VisualAppearance) this.GetValue(ComboBox.AppearanceProperty);
-      set => this.SetValue(ComboBox.AppearanceProperty, (object) value);
+      set => this.SetValue(ComboBox.AppearanceProperty, value);
     }
     
     [DP]

@@ -70,7 +70,7 @@ namespace ViewKit
 
         private void Update()
         {
-            ///update progress
+            // update progress
             if (GetTemplateChild("_Path") is Path path)
             {
                 if (GetTemplateChild("_PathFigure") is PathFigure pathFigure)
@@ -95,12 +95,12 @@ namespace ViewKit
             // Degrees to radians, minus 90 so zero points up.
             var alpha = 0.017453292519943295 * (angle - 90);
 
-            var tmp1 = Radius * Math.Cos(alpha);
-            var tmp2 = Radius * Math.Sin(alpha);
+            var dx = Radius * Math.Cos(alpha);
+            var dy = Radius * Math.Sin(alpha);
 
             // The path is 4·Radius square and the arc starts from (2·Radius, Radius).
             var figureStartOffset = new Point(Radius * 2, Radius);
-            var secondArcOffset = new Point(tmp1 + Radius * 2, tmp2 + Radius * 2); //rotate sector to 90 degrees to clock side and add Radius due to shape has width==radius and height==radius
+            var secondArcOffset = new Point(dx + Radius * 2, dy + Radius * 2); //rotate sector to 90 degrees to clock side and add Radius due to shape has width==radius and height==radius
 
             //also set figure to have same width/height as getmetry.bounds
             path.Width = Radius * 4;

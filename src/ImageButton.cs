@@ -138,10 +138,10 @@ namespace ViewKit
         /// </summary>
         private void UpdateColor()
         {
-			var tempalteImage = TemplateImageView;
+			var templateImage = TemplateImageView;
 			// Property changes can arrive before the template is applied, when there is no image
 			// part yet.
-			if (tempalteImage == null)
+			if (templateImage == null)
 			{
 				return;
             }
@@ -157,18 +157,18 @@ namespace ViewKit
 			{
 				if (this.IsMouseOver)
 				{
-					tempalteImage.Color = color.ByIncreasingLightness(0.15);
+					templateImage.Color = color.ByIncreasingLightness(0.15);
 				}
 				else
 				{
-					tempalteImage.Color = color;
+					templateImage.Color = color;
                 }
 			} else if (this.IsMouseOver && this.IsEnabled)
 			{
-				tempalteImage.Color = Colors.Color(global::ViewKit.Colors.PredefinedColor.Neutral20, Appearance);
+				templateImage.Color = Colors.Color(Colors.PredefinedColor.Neutral20, Appearance);
 			} else
 			{
-				tempalteImage.Color = null;
+				templateImage.Color = null;
             }
         }
 

@@ -329,7 +329,7 @@ namespace ViewKit
 
 				for (int i = 0; i < 12; i += 1)
 				{
-					var rect = new Line
+					var line = new Line
 					{
 						StrokeStartLineCap = PenLineCap.Round,
 						StrokeEndLineCap = PenLineCap.Round,
@@ -339,8 +339,8 @@ namespace ViewKit
 						RenderTransform = new RotateTransform(270 + 30 * -i),
 						Opacity = 1.0 - Math.Sqrt(i) * 0.25
 					};
-					Lines.Add(rect);
-					contentGrid.Children.Add(rect);
+					Lines.Add(line);
+					contentGrid.Children.Add(line);
 				}
 
 				UpdateDisplay();

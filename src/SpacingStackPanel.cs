@@ -71,7 +71,7 @@ namespace ViewKit
         {
             Boolean horizontal = Orientation == Orientation.Horizontal;
             var spacing = Spacing;
-            var poz = 0.0;
+            var position = 0.0;
 
             // Positions come from the desired sizes measured above, so children are never
             // stretched along the stacking axis; the cross axis gets the full final size.
@@ -82,15 +82,15 @@ namespace ViewKit
                 if (horizontal)
                 {
                     var w = c.DesiredSize.Width;
-                    c.Arrange(new Rect(poz, 0, w, finalSize.Height));
+                    c.Arrange(new Rect(position, 0, w, finalSize.Height));
                     // With widths 20 and 30 and spacing 5, children start at 0 and 25.
-                    poz += w + spacing;
+                    position += w + spacing;
                 }
                 else
                 {
                     var h = c.DesiredSize.Height;
-                    c.Arrange(new Rect(0, poz, finalSize.Width, h));
-                    poz += h + spacing;
+                    c.Arrange(new Rect(0, position, finalSize.Width, h));
+                    position += h + spacing;
                 }
             }
 
