@@ -13,7 +13,7 @@ namespace ViewKit
 		/// <summary>
 		/// Single shared instance; the constructor is private.
 		/// </summary>
-		private static readonly Lazy<Appearance> Instance = new Lazy<Appearance>(() => { var i = new Appearance(); return i; });
+		private static readonly Lazy<Appearance> Instance = new Lazy<Appearance>(() => new Appearance());
 		public static Appearance Shared
 		{
 			get

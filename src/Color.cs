@@ -85,7 +85,7 @@ namespace ViewKit
                     // The nearest IControl ancestor's appearance takes precedence over the shared
                     // one, and that control becomes the source watched for changes.
                     visual = control.Appearance;
-                    if (control as DependencyObject is DependencyObject dependency) {
+                    if (control is DependencyObject dependency) {
                         source = dependency;
                     }
                 }
@@ -176,7 +176,7 @@ namespace ViewKit
         {
             while (o != null)
             {
-                if (o is IControl o2) return o2;
+                if (o is IControl control) return control;
                 else o = o.Parent as FrameworkElement;
             }
             return null;
@@ -264,18 +264,18 @@ namespace ViewKit
             {
                 return new NameComponents { Name = name,  Lightness = null  };
             }
-            string name2 = name.Substring(0, last);
+            string baseName = name.Substring(0, last);
             string level = name.Substring(last + 1);
             if (int.TryParse(level, out int val))
             {
                 // The suffix is a percentage: "Base.10" gives 0.1, "Base.150" gives 1.5.
-                return new NameComponents { Name = name2, Lightness = val / 100.0 };
+                return new NameComponents { Name = baseName, Lightness = val / 100.0 };
             }
             else
             {
                 // A non-numeric suffix is looked up as a lightness name in the colour's pairs,
                 // e.g. "Base.Light".
-                return new NameComponents { Name = name2, Variant = level };
+                return new NameComponents { Name = baseName, Variant = level };
             }
         }
 
@@ -372,9 +372,9 @@ namespace ViewKit
                 {
                     // Without a lightness adjustment, Dark uses the colour's dark variant when the
                     // set defines one.
-                    if (cdata.Variant is SolidColorBrush results)
+                    if (cdata.Variant is SolidColorBrush variant)
                     {
-                        return results;
+                        return variant;
                     }
                 }
                 return cdata.Color ?? fallback;

@@ -86,27 +86,27 @@ namespace ViewKit
                             }
                             else
                             {
-                                System.Drawing.Icon? image2 = null;
+                                System.Drawing.Icon? icon = null;
                                 // A name that is an existing file path is loaded directly;
                                 // otherwise it is looked up through the bundle.
                                 if (System.IO.File.Exists(name))
                                 {
-                                    image2 = new System.Drawing.Icon(name);
+                                    icon = new System.Drawing.Icon(name);
                                 }
                                 else
                                 {
                                     if (Bundle.Main.PathForImage(name) is string path)
                                     {
-                                        image2 = new System.Drawing.Icon(path);
+                                        icon = new System.Drawing.Icon(path);
                                     }
                                 }
-                                if (image2 is not null)
+                                if (icon is not null)
                                 {
                                     // Only successful loads are cached, so a missing icon is
                                     // searched for again on every call. Entries are never evicted.
-                                    Cache.Add(name, image2);
+                                    Cache.Add(name, icon);
                                 }
-                                return image2;
+                                return icon;
                             }
 
                         }

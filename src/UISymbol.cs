@@ -60,7 +60,7 @@ namespace ViewKit
 				var icon = UISymbols.Symbol(kind)?.Icon;
 				// A GridView column also gets the symbol kind name through IconKind. The provider
 				// must be non-null here.
-				if ((provider.GetService(typeof(IProvideValueTarget)) as IProvideValueTarget) is IProvideValueTarget provideTarget
+				if (provider.GetService(typeof(IProvideValueTarget)) is IProvideValueTarget provideTarget
 					&& provideTarget.TargetObject is VKGridViewColumn col)
 				{
 					col.IconKind = kind.ToString();

@@ -3,11 +3,6 @@ using System.Collections.Generic;
 
 namespace ViewKit
 {
-  /*
-   A helper class for accessing a UISymbols. It allows both for static compile-time safe access
-   and runtime acccess.
-   */
-
   /// <summary>
   /// A helper class for accessing a UISymbols.
   /// </summary>
@@ -1559,7 +1554,7 @@ namespace ViewKit
         return symbolValue;
       }
 
-      // If no present return Null
+      // If not present, return null
       return null;
     }
 
