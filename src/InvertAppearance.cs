@@ -16,11 +16,11 @@ public class InvertAppearance : MarkupExtension, IValueConverter
     {
         Helper.CheckTargetType(targetType, typeof(VisualAppearance));
 
-        if (value is not VisualAppearance at) { throw new ArgumentException("Invalid value", nameof(value)); }
+        if (value is not VisualAppearance appearance) { throw new ArgumentException("Invalid value", nameof(value)); }
         
         // Every value other than Light, including Dark, becomes Light, so inverting twice gives
-        // Light back only when the input was Light or Dark.
-        return at switch
+        // the input back only when it was Light or Dark.
+        return appearance switch
         {
             VisualAppearance.Light => VisualAppearance.Dark,
             _ => VisualAppearance.Light

@@ -22,7 +22,7 @@ namespace ViewKit
 
 		public override object ProvideValue(IServiceProvider provider)
 		{
-			return Text.Lipusm(Length);
+			return Text.Lipsum(Length);
 		}
 	}
 }

@@ -168,11 +168,11 @@ namespace ViewKit
                     // files" with count=3 gives "3 files".
                     if (variables is Dictionary<string, string> vars)
                     {
-                        foreach (var key2 in vars)
+                        foreach (var pair in vars)
                         {
-                            if (key2.Key is string key2key && key2.Value is string key2value)
+                            if (pair.Key is string name && pair.Value is string value)
                             {
-                                str = str.Replace("{" + key2key + "}", key2value);
+                                str = str.Replace("{" + name + "}", value);
                             }
                         }
                     }

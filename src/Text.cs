@@ -61,7 +61,7 @@ namespace ViewKit
 		/// <summary>
 		/// Placeholder text: one sentence, two sentences or the whole paragraph.
 		/// </summary>
-		public static string Lipusm(LoremIpsumLength length)
+		public static string Lipsum(LoremIpsumLength length)
 		{
 			switch (length)
 			{

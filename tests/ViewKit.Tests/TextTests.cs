@@ -13,7 +13,7 @@ public class TextTests
         Assert.Equal("Positive", Colors.Name(Text.ColorStyle.Success));
         Assert.Equal("Secondary", Colors.Name(Text.ColorStyle.Secondary));
 
-        var lengths = Enum.GetValues<Text.LoremIpsumLength>().Select(o => Text.Lipusm(o).Length).ToList();
+        var lengths = Enum.GetValues<Text.LoremIpsumLength>().Select(o => Text.Lipsum(o).Length).ToList();
         Assert.Equal(lengths.Order().Distinct(), lengths);
     }
 }
