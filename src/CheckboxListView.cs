@@ -375,10 +375,10 @@ namespace ViewKit
                 {
                     if (owner.GetVisualChild<System.Windows.Controls.ScrollViewer>() is System.Windows.Controls.ScrollViewer scrollViewer)
                     {
-                        var scrollVertical = owner.ScrollSpeedValue;
+                        var scrollSpeed = owner.ScrollSpeedValue;
                         // Each tick moves the view 5 px in ScrollDirection (-1 left, +1 right). At
                         // one tick per 16 ms that is about 312 px per second.
-                        var offset = scrollViewer.HorizontalOffset + (scrollVertical * owner.ScrollDirection);
+                        var offset = scrollViewer.HorizontalOffset + (scrollSpeed * owner.ScrollDirection);
                         scrollViewer.ScrollToHorizontalOffset(offset);
                         return;
                     }
@@ -594,7 +594,7 @@ namespace ViewKit
             // unset or returns null, the current sort is left untouched.
             if (property.StartsWith("dict:"))
             {
-                if (collectionView as ListCollectionView is ListCollectionView list)
+                if (collectionView is ListCollectionView list)
                 {
                     var identifier = property.Substring("dict:".Length);
 
@@ -611,7 +611,7 @@ namespace ViewKit
             }
             else
             {
-                if (collectionView as ListCollectionView is ListCollectionView list)
+                if (collectionView is ListCollectionView list)
                 {
                     // On a ListCollectionView a non-null CustomSort takes precedence over
                     // SortDescriptions, so it must be cleared before a property sort can take

@@ -27,7 +27,7 @@ namespace ViewKit
         private bool DragAndDropInProgress = false;
         private AdornerLayer HeaderAdornerLayer;
         private AdornerLayer BlankHeaderAdornerLayer;
-        private HeaderAdorner HeaderAdrner;
+        private HeaderAdorner HeaderAdorner;
         private BlankHeaderAdorner BlankHeaderAdorner;
         private bool DragAndDropMoved = false;
         private readonly Action<Cursor> ActionCursor;
@@ -88,7 +88,7 @@ namespace ViewKit
             ActionCursor(Cursors.Arrow);
             if (HeaderAdornerLayer != null)
             {
-                HeaderAdornerLayer.Remove(HeaderAdrner);
+                HeaderAdornerLayer.Remove(HeaderAdorner);
             }
             if (BlankHeaderAdornerLayer != null)
             {
@@ -131,8 +131,8 @@ namespace ViewKit
             HeaderAdornerLayer = AdornerLayer.GetAdornerLayer(parent);
             if (HeaderAdornerLayer != null)
             {
-                HeaderAdrner = new HeaderAdorner(parent, element, Appearance.Shared.CurrentVisualAppearance);
-                HeaderAdornerLayer.Add(HeaderAdrner);
+                HeaderAdorner = new HeaderAdorner(parent, element, Appearance.Shared.CurrentVisualAppearance);
+                HeaderAdornerLayer.Add(HeaderAdorner);
             }
         }
 
@@ -263,7 +263,7 @@ namespace ViewKit
         }
         private void MoveDragAndDropVisual(MouseEventArgs e)
         {
-            if (HeaderAdrner != null)
+            if (HeaderAdorner != null)
             {
                 var data = e.OriginalSource as DependencyObject;
                 if (data != null)
@@ -273,7 +273,7 @@ namespace ViewKit
                     {
                         var relativeMousePosition = e.GetPosition(headerData);
                         // Y is fixed at 0 so the preview slides only along the header row.
-                        HeaderAdrner.UpdatePosition(new Point(relativeMousePosition.X - MouseXDelta, 0));
+                        HeaderAdorner.UpdatePosition(new Point(relativeMousePosition.X - MouseXDelta, 0));
                     }
                 }
             }

@@ -88,7 +88,7 @@ namespace ViewKit {
                         // Deferred so the layout reflects the maximized size before widths are
                         // read.
                         AutoSizeColumns();
-                    }), System.Array.Empty<object>());
+                    }));
                     // Set only when columns filled the view exactly before maximizing, so restore
                     // resizes only those headers.
                     MaximizedAutosized = true; //flag to catch restore event
@@ -100,7 +100,7 @@ namespace ViewKit {
                     if (IsSized())
                         Dispatcher.BeginInvoke(new Action(() => {
                             AutoSizeColumns();
-                        }), System.Array.Empty<object>());
+                        }));
                     // Cleared even when not sized, so a later restore without a new maximize does
                     // nothing.
                     MaximizedAutosized = false;

@@ -48,11 +48,11 @@ namespace ViewKit
         public void SetData(UInt64 total, UInt64 free, List<DataSizeItem> items)
         {
             // Copied so later changes to the caller's list do not affect drawing.
-            var items1 = new List<DataSizeItem>(items);
+            var itemsCopy = new List<DataSizeItem>(items);
             this.Total = total;
             this.Free = free;
 
-            var otherDataSize = items1.Reduce(0UL, (a, b) => a + b.Size);
+            var otherDataSize = itemsCopy.Reduce(0UL, (a, b) => a + b.Size);
             // When items exceed the given total, the total grows to their sum so the ring never
             // passes 360 degrees.
             if (otherDataSize > total)
@@ -63,17 +63,17 @@ namespace ViewKit
             {
                 // Safe from wrapping here because the item sum is no larger than total; e.g. total
                 // 100 with items 30 and 20 adds a free segment of 50.
-                var difference = items1.Reduce(total, (a, b) => a - b.Size);
+                var difference = itemsCopy.Reduce(total, (a, b) => a - b.Size);
                 if (difference > 0)
                 {
-                    items1.Add(new DataSizeExtraItem(difference, () => DataSizeItem.FreeColor(Appearance)));
+                    itemsCopy.Add(new DataSizeExtraItem(difference, () => DataSizeItem.FreeColor(Appearance)));
                 }
             }
             
             // Items are swapped under the lock that Update copies them under.
             lock (Lock)
             {
-                this.Items = items1;
+                this.Items = itemsCopy;
             }
             
             Update();
@@ -138,9 +138,9 @@ namespace ViewKit
             // All paths are rebuilt on every update, so old segments never linger.
             Canvas.Children.Clear();
             
-            if (Total is UInt64 total1 && items.Count > 0)
+            if (Total is UInt64 totalValue && items.Count > 0)
             {
-                 total = total1;
+                 total = totalValue;
             }
             else
             {
@@ -201,10 +201,10 @@ namespace ViewKit
                 }
                 else if (HighlightPurgeable &&
                     ((Highlight ?? -1) == item.Key || (
-                        Highlight is int highlight1 &&
-                        highlight1 > 0 &&
-                        highlight1 < items.Count &&
-                        items[highlight1] is DataSizeExtraItem))
+                        Highlight is int highlightIndex &&
+                        highlightIndex > 0 &&
+                        highlightIndex < items.Count &&
+                        items[highlightIndex] is DataSizeExtraItem))
                     )
                 {
                     DrawSegment(canvas, clip, radius, centerX, centerY, line1X, line1Y, ratio, angle, color.ByIncreasingLightness(0.1));
