@@ -263,14 +263,14 @@ namespace ViewKit
 
             // Border strokes sit on half-pixel coordinates so a 1-unit pen covers exactly one
             // pixel row instead of blurring across two.
-            Point _st = new Point(x1 + 0.5, r + 0.5);
-            Point _end = new Point(ActualWidth - 0.5 - x2, r + 0.5);
+            Point borderTopLeft = new Point(x1 + 0.5, r + 0.5);
+            Point borderTopRight = new Point(ActualWidth - 0.5 - x2, r + 0.5);
             if (DrawTopBorderLine)
             {
-                var figureT = new PathFigure() { StartPoint = _st };
+                var figureT = new PathFigure() { StartPoint = borderTopLeft };
                 figureT.Segments.Add(new ArcSegment(new Point(x1 + r + 0.5, 0.5), cr, 90, false, SweepDirection.Clockwise, true));
                 figureT.Segments.Add(new LineSegment(new Point(ActualWidth - r - 0.5 - x2, 0.5), true));
-                figureT.Segments.Add(new ArcSegment(_end, cr, 90, false, SweepDirection.Clockwise, true));
+                figureT.Segments.Add(new ArcSegment(borderTopRight, cr, 90, false, SweepDirection.Clockwise, true));
 
                 gT.Figures.Add(figureT);
             }
@@ -278,59 +278,59 @@ namespace ViewKit
             {
                 // Without a top border, the side lines run to y 0 so they meet the row above
                 // without a gap.
-                _st = new Point(x1 + 0.5, 0);
-                _end = new Point(ActualWidth - 0.5 - x2, 0);
+                borderTopLeft = new Point(x1 + 0.5, 0);
+                borderTopRight = new Point(ActualWidth - 0.5 - x2, 0);
             }
 
-            Point _str;
-            Point _end2;
+            Point fillTopLeft;
+            Point fillTopRight;
             if (BackgroundRoundTopCorners)
             {
-                _str = new Point(x1, r);
-                _end2 = new Point(ActualWidth - x2, r);
+                fillTopLeft = new Point(x1, r);
+                fillTopRight = new Point(ActualWidth - x2, r);
 
                 // The fill uses whole-pixel coordinates, unlike the border strokes, so it reaches
                 // the full edge under the half-pixel pens.
-                mainPath.StartPoint = _str;
+                mainPath.StartPoint = fillTopLeft;
                 mainPath.Segments.Add(new ArcSegment(new Point(r + x1, 0), cr, 90, false, SweepDirection.Clockwise, true));
                 mainPath.Segments.Add(new LineSegment(new Point(ActualWidth - r - x2, 0), true));
-                mainPath.Segments.Add(new ArcSegment(_end2, cr, 90, false, SweepDirection.Clockwise, true));
+                mainPath.Segments.Add(new ArcSegment(fillTopRight, cr, 90, false, SweepDirection.Clockwise, true));
             }
             else
             {
-                _str = new Point(x1, 0);
-                _end2 = new Point(ActualWidth - x2, 0);
+                fillTopLeft = new Point(x1, 0);
+                fillTopRight = new Point(ActualWidth - x2, 0);
 
-                mainPath.StartPoint = _str;
-                mainPath.Segments.Add(new LineSegment(_end2, true));
+                mainPath.StartPoint = fillTopLeft;
+                mainPath.Segments.Add(new LineSegment(fillTopRight, true));
             }
 
 
 
-            Point e;
-            Point s;
+            Point borderBottomRight;
+            Point borderBottomLeft;
             if (DrawBottomBorderLine)
             {
-                e = new Point(ActualWidth - 0.5 - x2, ActualHeight - r - 0.5);
-                s = new Point(0.5 + x1, ActualHeight - r - 0.5);
+                borderBottomRight = new Point(ActualWidth - 0.5 - x2, ActualHeight - r - 0.5);
+                borderBottomLeft = new Point(0.5 + x1, ActualHeight - r - 0.5);
             }
             else
             {
-                e = new Point(ActualWidth - 0.5 - x2, ActualHeight);
-                s = new Point(0.5 + x1, ActualHeight);
+                borderBottomRight = new Point(ActualWidth - 0.5 - x2, ActualHeight);
+                borderBottomLeft = new Point(0.5 + x1, ActualHeight);
             }
 
-            Point se;
-            Point ss;
+            Point fillBottomRight;
+            Point fillBottomLeft;
             if (BackgroundRoundBottomCorners)
             {
-                se = new Point(ActualWidth - x2, ActualHeight - r);
-                ss = new Point(x1, ActualHeight - r);
+                fillBottomRight = new Point(ActualWidth - x2, ActualHeight - r);
+                fillBottomLeft = new Point(x1, ActualHeight - r);
             }
             else
             {
-                se = new Point(ActualWidth - x2, ActualHeight);
-                ss = new Point(x1, ActualHeight);
+                fillBottomRight = new Point(ActualWidth - x2, ActualHeight);
+                fillBottomLeft = new Point(x1, ActualHeight);
             }
 
 
@@ -338,18 +338,18 @@ namespace ViewKit
             // own when its thickness is 0.
             if (BorderThickness.Right != 0)
             {
-                var right = new PathFigure(_end, new PathSegmentCollection() { new LineSegment(e, true) }, false);
+                var right = new PathFigure(borderTopRight, new PathSegmentCollection() { new LineSegment(borderBottomRight, true) }, false);
                 gR.Figures.Add(right);
             }
 
-            mainPath.Segments.Add(new LineSegment(se, true));
+            mainPath.Segments.Add(new LineSegment(fillBottomRight, true));
 
             if (DrawBottomBorderLine)
             {
-                var figureB = new PathFigure() { StartPoint = e };
+                var figureB = new PathFigure() { StartPoint = borderBottomRight };
                 figureB.Segments.Add(new ArcSegment(new Point(ActualWidth - r - 0.5 - x2, ActualHeight - 0.5), cr, 90, false, SweepDirection.Clockwise, true));
                 figureB.Segments.Add(new LineSegment(new Point(r + 0.5 + x1, ActualHeight - 0.5), true));
-                figureB.Segments.Add(new ArcSegment(s, cr, 90, false, SweepDirection.Clockwise, true));
+                figureB.Segments.Add(new ArcSegment(borderBottomLeft, cr, 90, false, SweepDirection.Clockwise, true));
 
                 gB.Figures.Add(figureB);
             }
@@ -358,21 +358,21 @@ namespace ViewKit
             {
                 mainPath.Segments.Add(new ArcSegment(new Point(ActualWidth - r - x2, ActualHeight), cr, 90, false, SweepDirection.Clockwise, true));
                 mainPath.Segments.Add(new LineSegment(new Point(r + x1, ActualHeight), true));
-                mainPath.Segments.Add(new ArcSegment(ss, cr, 90, false, SweepDirection.Clockwise, true));
+                mainPath.Segments.Add(new ArcSegment(fillBottomLeft, cr, 90, false, SweepDirection.Clockwise, true));
             }
             else
             {
-                mainPath.Segments.Add(new LineSegment(ss, true));
+                mainPath.Segments.Add(new LineSegment(fillBottomLeft, true));
             }
 
             if (BorderThickness.Left != 0)
             {
-                var left = new PathFigure(_st, new PathSegmentCollection() { new LineSegment(s, true) }, false);
+                var left = new PathFigure(borderTopLeft, new PathSegmentCollection() { new LineSegment(borderBottomLeft, true) }, false);
                 gL.Figures.Add(left);
             }
 
             // Closes the fill outline back at its start point.
-            mainPath.Segments.Add(new LineSegment(_str, true));
+            mainPath.Segments.Add(new LineSegment(fillTopLeft, true));
             var main = new PathGeometry();
             main.Figures.Add(mainPath);
 

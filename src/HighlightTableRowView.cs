@@ -91,8 +91,8 @@ namespace ViewKit
 
             // The neighbour is looked up by the container's index, so rows are found only while
             // their containers are generated.
-            var depth = listView.ItemContainerGenerator.IndexFromContainer(lvItem);
-            return GetTableRowViewAt(depth - 1);
+            var index = listView.ItemContainerGenerator.IndexFromContainer(lvItem);
+            return GetTableRowViewAt(index - 1);
         }
 
         protected override GroupedHighlightViewBase FindNextGroupedHighlightItem()
@@ -102,8 +102,8 @@ namespace ViewKit
             if (lvItem == null || listView == null)
                 return null;
 
-            var depth = listView.ItemContainerGenerator.IndexFromContainer(lvItem);
-            return GetTableRowViewAt(depth + 1);
+            var index = listView.ItemContainerGenerator.IndexFromContainer(lvItem);
+            return GetTableRowViewAt(index + 1);
         }
 
         protected override Point GetSeparatorStartPoint()

@@ -102,7 +102,7 @@ namespace ViewKit
 
             // Passing false skips this row's own children, so it reaches the row after the whole
             // subtree.
-            var next = FindNextGroupedHighlightItem(false) as HighlightTreeViewItem;
+            var next = FindNextGroupedHighlightItem(false);
             if (next != null)
             {
                 next.InvalidateVisual();

@@ -42,7 +42,6 @@ namespace ViewKit {
                 spaceBetweenTitleAndIndicator = Math.Max(0, SpaceBetweenTitleAndIndicator - (spaceBetweenWidth - availableSize.Width));
             }
 
-            /// 2 logics
             // if sort icon size is larger than available size -> move to left.
             if (secondChild.DesiredSize.Width > availableSize.Width) {
                 // Negative here; centers the too-wide indicator by shifting it left by half the
@@ -112,13 +111,8 @@ namespace ViewKit {
             }
 
 
-            ///set pixel-perfect offset
-            var offset = new Rect(firstChildOffset, firstChild.DesiredSize);
-            ///draw sort icon when there is nothing or arrow
-            var rect = new Rect(secondChildOffset, secondChild.DesiredSize);
-            ////arrange
-            firstChild.Arrange(offset);
-            secondChild.Arrange(rect);
+            firstChild.Arrange(new Rect(firstChildOffset, firstChild.DesiredSize));
+            secondChild.Arrange(new Rect(secondChildOffset, secondChild.DesiredSize));
 
             return finalSize;
         }

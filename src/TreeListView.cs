@@ -71,8 +71,7 @@ public class TreeListView : ListView
             var prop = dataItem.GetType().GetProperty(ChildrenPath!);
 
             if (prop == null) { return null; }
-            var value = prop.GetValue(dataItem, null);
-            return value as IEnumerable;
+            return prop.GetValue(dataItem, null) as IEnumerable;
         }
         catch (Exception)
         {
