@@ -23,7 +23,7 @@ namespace ViewKit
     
     public ComboBox()
     {
-      this.Loaded += new RoutedEventHandler(ViewDidAppear);
+      this.Loaded += ViewDidAppear;
     }
     
     protected override DependencyObject GetContainerForItemOverride() => new ComboBoxItem();
@@ -60,7 +60,7 @@ namespace ViewKit
       ToggleButton toggleButton = this.ToggleButton;
       if (toggleButton == null)
         return;
-      toggleButton.Checked += new RoutedEventHandler(this.ToggleButton_Checked);
+      toggleButton.Checked += this.ToggleButton_Checked;
     }
     
     private void ToggleButton_Checked(object sender, RoutedEventArgs e)
@@ -69,7 +69,7 @@ namespace ViewKit
                 return;
             // An empty list keeps the toggle unchecked so no empty popup opens.
             if (this.Items.Count <= 0)
-                toggleButton.IsChecked = new bool?(false);
+                toggleButton.IsChecked = false;
             else
                 this.IsDropDownOpen = true;
     }
@@ -77,13 +77,13 @@ namespace ViewKit
     protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
     {
       base.OnPropertyChanged(e);
-      if (!(e.Property.Name == "IsDropDownOpen"))
+      if (e.Property.Name != "IsDropDownOpen")
         return;
       ToggleButton toggleButton = this.ToggleButton;
       if (toggleButton == null || toggleButton.IsChecked == this.IsDropDownOpen)
         return;
       // Runs only when toggle and IsDropDownOpen disagree; the toggle follows the dropdown state.
-      toggleButton.IsChecked = new bool?(this.IsDropDownOpen);
+      toggleButton.IsChecked = this.IsDropDownOpen;
     }
     
     private CustomPopupPlacement[] CenterToSelectedItem(

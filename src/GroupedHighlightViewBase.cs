@@ -117,7 +117,7 @@ namespace ViewKit
         {
             // Neighbours draw themselves from this row's state, so they are redrawn once this row
             // joins the tree.
-            Loaded += new RoutedEventHandler(OnLoaded);
+            Loaded += OnLoaded;
         }
 
         private void OnLoaded(object sender, EventArgs e)
